@@ -1,0 +1,192 @@
+using EnglishSsid;
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using System.IO;
+using System.Text.RegularExpressions;
+using Tamir.SharpSsh.jsch;
+using System.Net.NetworkInformation;
+using System.Timers;
+
+namespace RouteManager
+{
+    /// <summary>
+    /// 应用程序的主入口点。
+    /// </summary>
+    static class Program
+    {
+        /// <summary>
+        /// 应用程序的主入口点。
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            // The login window is the only form started here; the message loop ends when it
+            // closes.
+            Application.Run(new FormLogin());
+        }
+    }
+
+    /// <summary>
+    /// 文本读写类
+    /// </summary>
+    class TxtReadWrite
+    {
+        /// <summary>
+        /// 获取信号组列表 
+        /// </summary>
+        public static void GetGroupList()
+        {
+            // Records are appended to the shared list without clearing it, so calling this twice
+            // duplicates every group.
+            StreamReader myreader = new StreamReader("grouplist.txt");
+            string strTemp = "";
+            // The loop stops when ReadLine returns null at end of file; blank lines are skipped
+            // rather than added as empty entries.
+            while (strTemp != null)
+            {
+                strTemp = myreader.ReadLine();
+                if (!(strTemp == null || strTemp.Equals("")))
+                {
+                    GroupDataStruct gs = new GroupDataStruct();  //信号组结构体
+                    gs.GroupName = strTemp;
+
+                    //添加信号组
+                    ListOperation.groupList.Add(gs);
+                }
+            }
+            myreader.Close();
+
+        }
+        /// <summary>
+        /// 获取用户列表
+        /// </summary>
+        public static void GetMachineList()
+        {
+            // Throws FileNotFoundException if the file is absent in the working directory.
+            string[] strresults;
+            StreamReader myreader = new StreamReader("userlist.txt");
+            string strTemp = "";
+            while (strTemp != null)
+            {
+                strTemp = myreader.ReadLine();
+                if (!(strTemp == null || strTemp.Equals("")))
+                {
+                    MachineDataStruct ms = new MachineDataStruct();
+                    // Fields are separated by the literal text "space", matched
+                    // case-insensitively, so a name, location or password containing "space" or
+                    // "SPACE" splits into extra fields and shifts every later value. Fewer than
+                    // five fields throws IndexOutOfRangeException.
+                    strresults = Regex.Split(strTemp, "space", RegexOptions.IgnoreCase);
+                    ms.MachineName = strresults[0].ToString();
+                    ms.Location = strresults[1].ToString();
+                    ms.IpAddr = strresults[2].ToString();
+                    ms.Password = strresults[3].ToString();
+                    ms.Group = strresults[4].ToString();
+                    //添加节点用户
+                    ListOperation.machineList.Add(ms);
+                }
+            }
+            myreader.Close();
+        }
+        /// <summary>
+        /// 写信号组列表
+        /// </summary>
+        public static void WriteGroupList()
+        {
+            // FileMode.Create truncates an existing file, so the old list is lost if writing fails
+            // partway.
+            FileStream fs = new FileStream("groupList.txt", FileMode.Create);
+            StreamWriter sw = new StreamWriter(fs);
+            int i = 0;
+            string StrTemp = "";
+            foreach (GroupDataStruct gs in ListOperation.groupList)
+            {
+                // ElementAt(i) walks alongside the foreach, so i must advance once per item to
+                // keep the locked and read element the same as gs.
+                lock (ListOperation.groupList.ElementAt(i))
+                {
+                    StrTemp = ListOperation.groupList.ElementAt(i).GroupName;
+                }
+                sw.WriteLine(StrTemp);
+                sw.Flush();
+                i++;
+            }
+            sw.Close();
+            fs.Close();
+        }
+        /// <summary>
+        /// 写用户列表
+        /// </summary>
+        public static void WriteMachineList()
+        {
+            // The file is named "userList.txt" here but read as "userlist.txt"; the two match only
+            // on a case-insensitive file system.
+            FileStream fs = new FileStream("userList.txt", FileMode.Create);
+            StreamWriter sw = new StreamWriter(fs);
+            string StrTemp = "";
+            int i = 0;
+            foreach (MachineDataStruct ms in ListOperation.machineList)
+            {
+                lock (ListOperation.machineList.ElementAt(i))
+                {
+                    // Each record ends with a trailing "space", so splitting a saved line yields a
+                    // sixth, empty element; reading uses only the first five.
+                    StrTemp = ListOperation.machineList.ElementAt(i).MachineName + "space" + ListOperation.machineList.ElementAt(i).Location + "space"
+                    + ListOperation.machineList.ElementAt(i).IpAddr + "space" + ListOperation.machineList.ElementAt(i).Password + "space"
+                    + ListOperation.machineList.ElementAt(i).Group + "space";
+                }
+                sw.WriteLine(StrTemp);
+                sw.Flush();
+                i++;
+            }
+            sw.Close();
+            fs.Close();
+        }
+        /// <summary>
+        /// 读取信号列表
+        /// </summary>
+        public static void GetSsidList()
+        {
+            StreamReader myreader = new StreamReader("ssidlist.txt");
+            string strTemp = "";
+            while (strTemp != null)
+            {
+                strTemp = myreader.ReadLine();
+                if (!(strTemp == null || strTemp.Equals("")))
+                {
+                    SsidDataStruct gs = new SsidDataStruct();  //信号结构体
+                    gs.ChinecessidName = strTemp;
+                    //添加信号
+                    ListOperation.ssidList.Add(gs);
+                }
+            }
+            myreader.Close();
+        }
+        /// <summary>
+        /// 写信号列表
+        /// </summary>
+        public static void WriteSsidList()
+        {
+            FileStream fs = new FileStream("ssidlist.txt", FileMode.Create);
+            StreamWriter sw = new StreamWriter(fs);
+            int i = 0;
+            string StrTemp = "";
+            foreach (SsidDataStruct gs in ListOperation.ssidList)
+            {
+                lock (ListOperation.ssidList.ElementAt(i))
+                {
+                    StrTemp = ListOperation.ssidList.ElementAt(i).ChinecessidName;
+                }
+                sw.WriteLine(StrTemp);
+                sw.Flush();
+                i++;
+            }
+            sw.Close();
+            fs.Close();
+
+        }
+    }
+}
