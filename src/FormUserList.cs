@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Threading;
 using System.Text.RegularExpressions;
-using Tamir.SharpSsh.java;
 
 namespace RouteManager
 {

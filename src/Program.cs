@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 using System.Text.RegularExpressions;
-using Tamir.SharpSsh.jsch;
 using System.Net.NetworkInformation;
 using System.Timers;
 
@@ -187,6 +186,105 @@ namespace RouteManager
             sw.Close();
             fs.Close();
 
+        }
+    }
+
+    /// <summary>
+    /// Pings machineList[Index].IpAddr every few seconds on a timer thread, reading the address
+    /// under the entry's lock each time, and keeps the last result in PingStatus and in the
+    /// entry's PingConnected. Any exception counts as no reply.
+    /// </summary>
+    class pingTest
+    {
+        System.Timers.Timer timer;
+        int index;
+        bool pingStatus;
+        bool closed;
+
+        public int Index
+        {
+            get { return index; }
+            set { index = value; }
+        }
+
+        public bool PingStatus
+        {
+            get { return pingStatus; }
+        }
+
+        public pingTest(int index)
+        {
+            this.index = index;
+            Start();
+        }
+
+        void Start()
+        {
+            closed = false;
+            // The first ping runs at once; each later one is armed when the last has finished.
+            timer = new System.Timers.Timer(1);
+            timer.AutoReset = false;
+            timer.Elapsed += new ElapsedEventHandler(PingOnce);
+            timer.Start();
+        }
+
+        void PingOnce(object sender, ElapsedEventArgs e)
+        {
+            System.Timers.Timer thisTimer = (System.Timers.Timer)sender;
+            bool reply = false;
+            try
+            {
+                string ip;
+                lock (ListOperation.machineList.ElementAt(index))
+                {
+                    ip = ListOperation.machineList.ElementAt(index).IpAddr;
+                }
+                Ping ping = new Ping();
+                reply = ping.Send(ip, 1000).Status == IPStatus.Success;
+                ping.Dispose();
+            }
+            catch (Exception)
+            {
+                reply = false;
+            }
+            pingStatus = reply;
+            try
+            {
+                lock (ListOperation.machineList.ElementAt(index))
+                {
+                    ListOperation.machineList.ElementAt(index).PingConnected = reply;
+                }
+            }
+            catch (Exception)
+            {
+            }
+            lock (this)
+            {
+                if (!closed && thisTimer == timer)
+                {
+                    thisTimer.Interval = 3000;
+                    thisTimer.Start();
+                }
+            }
+        }
+
+        public void Close()
+        {
+            lock (this)
+            {
+                closed = true;
+                timer.Stop();
+                timer.Dispose();
+            }
+        }
+
+        public void threadRestart()
+        {
+            Close();
+            lock (this)
+            {
+                Start();
+            }
         }
     }
 }

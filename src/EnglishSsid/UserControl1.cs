@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace EnglishSsid
+{
+    // PLACEHOLDER, to be replaced
+    public partial class UserControl1 : UserControl
+    {
+    }
+}
