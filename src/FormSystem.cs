@@ -341,7 +341,7 @@ namespace RouteManager
                 int select = int.Parse(select_v);
                 // Both the displayed status text and the live Connected flag must agree before the
                 // window opens. The grid text can be up to 30 s older than the flag.
-                if (dataGridView1.CurrentRow.Cells[6].Value.ToString() == "连接成功" && ListOperation.machineList.ElementAt(select).Connected == true)//机器处于连接成功状态
+                if (dataGridView1.CurrentRow.Cells[6].Value.ToString() == "Connected" && ListOperation.machineList.ElementAt(select).Connected == true)//机器处于连接成功状态
                 {
                     string ip = ListOperation.machineList.ElementAt(select).IpAddr;
                     // The login user is fixed. Only the password comes from the stored device
@@ -707,8 +707,8 @@ namespace RouteManager
                             srcgpindex = selectgpindex.FileName;
                             // Both copies overwrite the working files. If the second copy fails,
                             // the device list has already been replaced.
-                            File.Copy(srcusrindex, "userList.txt", true);
-                            File.Copy(srcgpindex, "groupList.txt", true);
+                            File.Copy(srcusrindex, "userlist.txt", true);
+                            File.Copy(srcgpindex, "grouplist.txt", true);
                             MessageBox.Show("Succeed,software will restart after this window is closed");
                             //线程退出
                             ListOperation.ClearSSHThread();
@@ -753,8 +753,8 @@ namespace RouteManager
                 string downloadTime = dt.Year.ToString().PadLeft(4, '0') + dt.Month.ToString().PadLeft(2, '0') + dt.Day.ToString().PadLeft(2, '0') + dt.Hour.ToString().PadLeft(2, '0') + dt.Minute.ToString().PadLeft(2,'0');
                 string fileNameu = "userList" + downloadTime + ".userbak";
                 string fileNameg = "groupList" + downloadTime + ".groupbak";
-                File.Copy("userList.txt", selectPath.SelectedPath + @"\" + fileNameu, true);
-                File.Copy("groupList.txt", selectPath.SelectedPath + @"\" + fileNameg, true);
+                File.Copy("userlist.txt", Path.Combine(selectPath.SelectedPath, fileNameu), true);
+                File.Copy("grouplist.txt", Path.Combine(selectPath.SelectedPath, fileNameg), true);
                 Console.WriteLine(selectPath.SelectedPath + fileNameu);
                 MessageBox.Show("Succeed");
             }

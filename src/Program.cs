@@ -97,7 +97,7 @@ namespace RouteManager
         {
             // FileMode.Create truncates an existing file, so the old list is lost if writing fails
             // partway.
-            FileStream fs = new FileStream("groupList.txt", FileMode.Create);
+            FileStream fs = new FileStream("grouplist.txt", FileMode.Create);
             StreamWriter sw = new StreamWriter(fs);
             int i = 0;
             string StrTemp = "";
@@ -121,9 +121,7 @@ namespace RouteManager
         /// </summary>
         public static void WriteMachineList()
         {
-            // The file is named "userList.txt" here but read as "userlist.txt"; the two match only
-            // on a case-insensitive file system.
-            FileStream fs = new FileStream("userList.txt", FileMode.Create);
+            FileStream fs = new FileStream("userlist.txt", FileMode.Create);
             StreamWriter sw = new StreamWriter(fs);
             string StrTemp = "";
             int i = 0;

@@ -14,5 +14,27 @@ namespace RouteManager.Properties {
                 return defaultInstance;
             }
         }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("admin")]
+        public string LoginUser
+        {
+            get
+            {
+                return ((string)(this["LoginUser"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("admin")]
+        public string LoginPassword
+        {
+            get
+            {
+                return ((string)(this["LoginPassword"]));
+            }
+        }
     }
 }
