@@ -155,7 +155,7 @@ namespace EnglishSsid
             // UserControl1
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.textBoxmaxap);
             this.Controls.Add(this.label6);
             this.Controls.Add(this.textBoxwifipassword);

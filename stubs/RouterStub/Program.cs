@@ -91,9 +91,13 @@ static class Program
         return 1;
     }
 
-    /// <summary>Like a real reboot, drops every session; new connections are accepted at once.</summary>
+    /// <summary>
+    /// Like a real reboot, drops every session after the second a router takes to go down (lines
+    /// typed meanwhile are ignored); new connections are accepted at once.
+    /// </summary>
     static void Reboot(SshServer server)
     {
+        Thread.Sleep(1000);
         foreach (var session in server.Sessions.ToArray())
         {
             _ = session.CloseAsync(SshDisconnectReason.ByApplication, "reboot");

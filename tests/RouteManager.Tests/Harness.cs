@@ -35,6 +35,8 @@ namespace RouteManager.Tests
 
         static void Loop()
         {
+            // As Application.Run does, so that forms capture a context that posts to this thread.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 100;
             timer.Tick += (s, e) => AnswerDialogs();

@@ -99,5 +99,17 @@ namespace RouteManager.Tests
             Assert.Equal("Lab\n", File.ReadAllText(group));
             Ui.Run(() => system.Close());
         }
+
+        [Fact]
+        public void SsidPanelEnablesThePasswordOnlyForEncryptedNetworks()
+        {
+            EnglishSsid.UserControl1 panel = Ui.Get(() => new EnglishSsid.UserControl1());
+            ComboBox safe = Ui.Control<ComboBox>(panel, "comboBoxsafe");
+            TextBox password = Ui.Control<TextBox>(panel, "textBoxwifipassword");
+            Ui.Run(() => safe.SelectedItem = "NONE");
+            Assert.False(Ui.Get(() => password.Enabled));
+            Ui.Run(() => safe.SelectedItem = "WPA2-PSK2");
+            Assert.True(Ui.Get(() => password.Enabled));
+        }
     }
 }
