@@ -56,21 +56,21 @@ namespace RouteManager.Tests
             Assert.Equal(new[] { "Error:this group has been in the list" }, Ui.TakeMessages());
             Ui.Run(() => again.Close());
 
-            File.WriteAllText("userlist.txt", "R1spacehallspace10.0.0.1spacepwspaceLabspace\n");
+            File.WriteAllText("userlist.txt", "R1spacehallspace127.0.0.1spacepwspaceLabspace\n");
             TxtReadWrite.GetMachineList();
             FormGroupManage delete = Ui.Get(() => { FormGroupManage f = new FormGroupManage(); f.Show(); return f; });
             Ui.Run(() => Ui.Control<ComboBox>(delete, "comboBoxGroup").SelectedItem = "Lab");
             Ui.Click(delete, "buttonDeleteGroup_Click");
             Assert.Equal(new[] { "Delete succeed" }, Ui.TakeMessages());
             Assert.Empty(File.ReadAllLines("grouplist.txt"));
-            Assert.Equal("R1spacehallspace10.0.0.1spacepwspaceNULLspace", File.ReadAllText("userlist.txt").Trim());
+            Assert.Equal("R1spacehallspace127.0.0.1spacepwspaceNULLspace", File.ReadAllText("userlist.txt").Trim());
         }
 
         [Fact]
         public void SavedListsAreReadBackAfterARestart()
         {
             ListOperation.AddGroupAndStore(new GroupDataStruct { GroupName = "Lab" });
-            MachineDataStruct machine = new MachineDataStruct { MachineName = "R1", Location = "hall", IpAddr = "10.0.0.1", Password = "pw", Group = "Lab" };
+            MachineDataStruct machine = new MachineDataStruct { MachineName = "R1", Location = "hall", IpAddr = "127.0.0.1", Password = "pw", Group = "Lab" };
             ListOperation.machineList.Add(machine);
             TxtReadWrite.WriteMachineList();
             ListOperation.machineList.Clear();
@@ -80,13 +80,13 @@ namespace RouteManager.Tests
             TxtReadWrite.GetMachineList();
             Assert.Equal("Lab", ListOperation.groupList.Single().GroupName);
             MachineDataStruct read = ListOperation.machineList.Single();
-            Assert.Equal(new[] { "R1", "hall", "10.0.0.1", "pw", "Lab" }, new[] { read.MachineName, read.Location, read.IpAddr, read.Password, read.Group });
+            Assert.Equal(new[] { "R1", "hall", "127.0.0.1", "pw", "Lab" }, new[] { read.MachineName, read.Location, read.IpAddr, read.Password, read.Group });
         }
 
         [Fact]
         public void ExportCopiesBothListsIntoTheChosenFolder()
         {
-            File.WriteAllText("userlist.txt", "R1spacehallspace10.0.0.1spacepwspaceNULLspace\n");
+            File.WriteAllText("userlist.txt", "R1spacehallspace127.0.0.1spacepwspaceNULLspace\n");
             File.WriteAllText("grouplist.txt", "Lab\n");
             string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "export-" + System.Guid.NewGuid())).FullName;
             FormSystem system = Ui.Get(() => { FormSystem f = new FormSystem(); f.Show(); return f; });

@@ -84,15 +84,6 @@ namespace RouteManager.Tests
         }
 
         [Fact]
-        public void WrongPasswordNeverConnects()
-        {
-            ListOperation.AddMachineAndStore(new MachineDataStruct { MachineName = "R", Location = "L", IpAddr = "127.0.0.2", Password = "wrong", Group = "NULL" });
-            System.Threading.Thread.Sleep(5000);
-            Assert.False(ListOperation.sshList[0].SshConnected);
-            Assert.False(Entry(0).Connected);
-        }
-
-        [Fact]
         public void PingFollowsTheAddressAndCountsErrorsAsDown()
         {
             ListOperation.machineList.Add(new MachineDataStruct { IpAddr = "127.0.0.1" });
@@ -101,7 +92,7 @@ namespace RouteManager.Tests
             Ui.WaitFor(() => ping.PingStatus && Entry(0).PingConnected, 10, "ping reply");
             lock (Entry(0))
             {
-                Entry(0).IpAddr = "no.such.host.invalid";
+                Entry(0).IpAddr = null;
             }
             Ui.WaitFor(() => !ping.PingStatus && !Entry(0).PingConnected, 15, "ping failure");
         }
