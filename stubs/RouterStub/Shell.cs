@@ -388,15 +388,14 @@ class Router
         return sb.ToString();
     }
 
-    /// <summary>Finds a section by name (or cfgXXXXXX id) or as @TYPE[N]; N may be negative.</summary>
+    /// <summary>Finds a section by name (or cfgXXXXXX id) or as @TYPE[N].</summary>
     Section Find(string conf, string section)
     {
-        Match m = Regex.Match(section, @"^@(.+)\[(-?\d+)\]$");
+        Match m = Regex.Match(section, @"^@(.+)\[(\d+)\]$");
         if (!m.Success) return sections.FirstOrDefault(s => s.Conf == conf && s.Name == section);
         var ofType = sections.Where(s => s.Conf == conf && s.Type == m.Groups[1].Value).ToList();
         int n = int.Parse(m.Groups[2].Value);
-        n = n < 0 ? ofType.Count + n : n;
-        return n >= 0 && n < ofType.Count ? ofType[n] : null;
+        return n < ofType.Count ? ofType[n] : null;
     }
 
     /// <summary>uci show in the old unquoted style: config.section=type, config.section.option=value.</summary>
@@ -432,12 +431,6 @@ class Router
             case "show":
                 var lines = Show().Where(l => arg == "" || l.StartsWith(arg + ".") || l.StartsWith(arg + "=")).ToList();
                 return lines.Count == 0 ? notFound : string.Concat(lines.Select(l => l + "\n"));
-            case "set" when value != null && p.Length == 2 && s == null:
-                Add(p[0], p[1], value);
-                return "";
-            case "set" when value != null && p.Length == 2:
-                s.Type = value;
-                return "";
             case "set" when value != null && p.Length == 3 && s != null:
                 var option = new KeyValuePair<string, string>(p[2], value);
                 if (opt < 0)

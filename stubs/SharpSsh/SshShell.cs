@@ -52,14 +52,11 @@ namespace Tamir.SharpSsh
                     Stream target = output;
                     if (target != null)
                     {
-                        lock (target)
-                        {
-                            // Append without moving the reader's position.
-                            long position = target.Position;
-                            target.Position = target.Length;
-                            target.Write(buffer, 0, n);
-                            target.Position = position;
-                        }
+                        // Append without moving the reader's position.
+                        long position = target.Position;
+                        target.Position = target.Length;
+                        target.Write(buffer, 0, n);
+                        target.Position = position;
                     }
                 }
             }

@@ -8,11 +8,8 @@ namespace RouteManager.Tests
     [Collection("App")]
     public class ListTests
     {
-        readonly AppFixture app;
-
         public ListTests(AppFixture app)
         {
-            this.app = app;
             app.Reset();
         }
 

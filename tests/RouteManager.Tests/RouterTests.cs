@@ -12,11 +12,8 @@ namespace RouteManager.Tests
     [Collection("App")]
     public class RouterTests
     {
-        readonly AppFixture app;
-
         public RouterTests(AppFixture app)
         {
-            this.app = app;
             app.Reset();
         }
 
