@@ -2,7 +2,7 @@
 # Builds the program, the router stand-in and the tests, then runs every test under Mono and Xvfb.
 set -uo pipefail
 cd "$(dirname "$0")/.."
-dotnet build stubs/RouterStub -c Release -v q -nologo || exit 1
+dotnet build stubs/Router -c Release -v q -nologo || exit 1
 dotnet build tests/RouteManager.Tests -v q -nologo || exit 1
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 log=$(mktemp)

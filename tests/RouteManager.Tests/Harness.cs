@@ -159,7 +159,7 @@ namespace RouteManager.Tests
 
     /// <summary>
     /// The shared state of a test run: a working folder with the two list files, and the router
-    /// stand-ins on loopback addresses. Each test starts from empty lists.
+    /// stand-ins on loopback addresses. Each test starts from empty lists and fresh routers.
     /// </summary>
     public class AppFixture : IDisposable
     {
@@ -171,8 +171,6 @@ namespace RouteManager.Tests
             string folder = Path.Combine(Path.GetTempPath(), "routemanager-tests-" + Process.GetCurrentProcess().Id);
             Directory.CreateDirectory(folder);
             Environment.CurrentDirectory = folder;
-            StartRouter("127.0.0.2", "Router2");
-            StartRouter("127.0.0.3", "Router3");
         }
 
         void StartRouter(string address, string name)
@@ -183,8 +181,7 @@ namespace RouteManager.Tests
                 top = Path.GetDirectoryName(top.TrimEnd('/'));
             }
             ProcessStartInfo start = new ProcessStartInfo("dotnet",
-                Path.Combine(top, "stubs/RouterStub/bin/Release/net10.0/RouterStub.dll") +
-                " --address " + address + " --password " + RouterPassword + " --name " + name);
+                Path.Combine(top, "stubs/Router/bin/Release/net10.0/Router.dll") + " " + address + " " + name + " " + RouterPassword);
             start.UseShellExecute = false;
             start.RedirectStandardOutput = true;
             Process process = Process.Start(start);
@@ -192,7 +189,17 @@ namespace RouteManager.Tests
             routers.Add(process);
         }
 
-        /// <summary>Stops all monitoring, empties the lists and their files.</summary>
+        void StopRouters()
+        {
+            foreach (Process process in routers)
+            {
+                process.Kill();
+                process.WaitForExit();
+            }
+            routers.Clear();
+        }
+
+        /// <summary>Stops all monitoring, empties the lists and their files, restarts the routers.</summary>
         public void Reset()
         {
             ListOperation.ClearSSHThread();
@@ -205,15 +212,16 @@ namespace RouteManager.Tests
             File.WriteAllText("userlist.txt", "");
             Ui.TakeMessages();
             Ui.Answer = DialogResult.OK;
+            StopRouters();
+            StartRouter("127.0.0.2", "Router2");
+            StartRouter("127.0.0.3", "Router3");
         }
 
         public void Dispose()
         {
-            Reset();
-            foreach (Process process in routers)
-            {
-                process.Kill();
-            }
+            ListOperation.ClearSSHThread();
+            ListOperation.ClearPingThread();
+            StopRouters();
         }
     }
 

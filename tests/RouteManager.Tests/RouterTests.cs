@@ -34,6 +34,13 @@ namespace RouteManager.Tests
             WaitConnected(ListOperation.machineList.Count - 1, "00:11:22:00:00:0" + address.Last());
         }
 
+        /// <summary>Waits until a reboot ends the polling session, then reconnects as FormSystem's check does.</summary>
+        static void WaitRebootAndReconnect(int index)
+        {
+            Ui.WaitFor(() => !ListOperation.sshList[index].SshConnected, 30, "reboot to end polling");
+            ListOperation.sshList[index].threadRestart();
+        }
+
         [Fact]
         public void AddedRouterIsSavedPolledAndPinged()
         {
@@ -53,6 +60,7 @@ namespace RouteManager.Tests
             Ui.Click(form, "buttonAdd_Click");
             Assert.Equal(new[] { "Succeed" }, Ui.TakeMessages());
             Assert.Equal("GatespaceHallspace127.0.0.2space" + AppFixture.RouterPassword + "spaceNULLspace", File.ReadAllText("userlist.txt").Trim());
+            ListOperation.AddMachineAndStore(new MachineDataStruct { MachineName = "R", Location = "L", IpAddr = "127.0.0.3", Password = "wrong", Group = "NULL" });
 
             WaitConnected(0, "00:11:22:00:00:02");
             Ui.WaitFor(() => Entry(0).PingConnected, 20, "ping");
@@ -61,11 +69,27 @@ namespace RouteManager.Tests
                 Assert.Equal("Router2", Entry(0).MachineType);
                 Assert.Equal("1.10.0", Entry(0).SoftwareVersion);
                 Assert.Equal("255.255.255.0", Entry(0).NetMask);
-                Assert.Equal("ap_g", Entry(0).MainInterfaceName);
-                Assert.StartsWith("1 day 2 hour ", Entry(0).RunTime);
+                Assert.Matches(@"^\d+\.\d KiB$", Entry(0).RxStream);
+                Assert.Matches(@"^\d+\.\d KiB$", Entry(0).TxStream);
+                Assert.Equal(new[] { "Gargoyle", "Gargoyle", "ap_g", "psk2", "32" }, new[] { Entry(0).SSID, Entry(0).MainSSID, Entry(0).MainInterfaceName, Entry(0).EncryptionMode, Entry(0).MaxAPNum });
+                Assert.StartsWith("0 day 0 hour ", Entry(0).RunTime);
                 Assert.Equal("250", Entry(0).DhcpEnd);
-                Assert.Contains("aa:bb:cc:dd:ee:01", Entry(0).UserList);
+                Assert.Equal("\"aa:bb:cc:dd:ee:01spacespacespacesignal avg:\t-42 [-42] dBm\"$$$\"aa:bb:cc:dd:ee:02spacespacespacesignal avg:\t-57 [-57] dBm\"", Entry(0).UserList);
+                string[] channels = Entry(0).AllWirelessChannel.Split(new[] { "$$$" }, System.StringSplitOptions.None);
+                Assert.Equal(13, channels.Length);
+                Assert.Equal("\"Channel 13 : 2.472 GHz\"", channels[12]);
             }
+            Assert.False(Entry(1).Connected);
+        }
+
+        [Fact]
+        public void PushedConfigIsReadByTheNextPollAfterTheReboot()
+        {
+            AddConnected("127.0.0.2");
+            bool done = new ShortSSHStream("127.0.0.2", "root", AppFixture.RouterPassword).RouteConfig(new[] { "uci set wireless.ap_g.ssid=Pushed", "uci commit wireless", "reboot" });
+            Assert.True(done);
+            WaitRebootAndReconnect(0);
+            Ui.WaitFor(() => { lock (Entry(0)) { return Entry(0).SSID == "Pushed"; } }, 40, "poll after the reboot");
         }
 
         [Fact]
@@ -110,7 +134,7 @@ namespace RouteManager.Tests
         }
 
         [Fact]
-        public void BasicConfigSendsThePanelsToTheRouter()
+        public void BasicConfigSwitchesOnTheSecondSsid()
         {
             AddConnected("127.0.0.2");
             FormBasicConfig form = Ui.Get(() => { FormBasicConfig f = new FormBasicConfig("127.0.0.2", "root", AppFixture.RouterPassword, 0); f.Show(); return f; });
@@ -120,18 +144,33 @@ namespace RouteManager.Tests
             Ui.Click(form, "buttonCommit_Click");
             Assert.Equal(new[] { "SSID is illegal" }, Ui.TakeMessages());
 
-            Ui.Run(() => Ui.Control<TextBox>(panel, "textBoxssidname").Text = "Basic7");
+            UserControl second = Ui.Control<UserControl>(form, "wirelessSSID2");
+            Assert.Equal("Off", Ui.Get(() => Ui.Control<ComboBox>(second, "comboBoxonoff").Text));
+            Ui.Run(() =>
+            {
+                Ui.Control<TextBox>(panel, "textBoxssidname").Text = "Basic7";
+                Ui.Control<ComboBox>(second, "comboBoxonoff").Text = "On";
+                Ui.Control<TextBox>(second, "textBoxssidname").Text = "Guest7";
+                Ui.Control<ComboBox>(second, "comboBoxsafe").Text = "WPA2-PSK2";
+                Ui.Control<TextBox>(second, "textBoxwifipassword").Text = "guest123";
+                Ui.Control<TextBox>(second, "textBoxmaxap").Text = "10";
+            });
             Ui.Click(form, "buttonCommit_Click");
             Assert.Equal(new[] { "Succeed,machine is rebooting" }, Ui.TakeMessages());
-            Ui.WaitFor(() => !ListOperation.sshList[0].SshConnected, 20, "reboot to end polling");
-            string[] status = new ShortSSHStream("127.0.0.2", "root", AppFixture.RouterPassword).GetMachineStatus();
-            Assert.Contains("wireless.ap_g.ssid=Basic7\r\n", status[7]);
             Ui.Run(() => form.Close());
+            WaitRebootAndReconnect(0);
+            Ui.WaitFor(() => { lock (Entry(0)) { return Entry(0).OtherSSID1 == "Guest7" && Entry(0).OtherSSID1wirelessOn; } }, 40, "poll after the reboot");
+            lock (Entry(0))
+            {
+                Assert.Equal(new[] { "Basic7", "psk2", "guest123", "10" }, new[] { Entry(0).SSID, Entry(0).OtherSSID1encryptionMode, Entry(0).OtherSSID1wirelessPassword, Entry(0).OtherSSID1maxAPNum });
+                Assert.False(Entry(0).OtherSSID2wirelessOn);
+            }
         }
 
         [Fact]
         public void BatchChangeSetsTheSsidOnEveryCheckedRouter()
         {
+            AddConnected("127.0.0.2");
             AddConnected("127.0.0.3");
             FormChangeTogether form = Ui.Get(() => { FormChangeTogether f = new FormChangeTogether(); f.Show(); return f; });
             TreeView tree = Ui.Control<TreeView>(form, "treeView1");
@@ -142,10 +181,14 @@ namespace RouteManager.Tests
             Ui.Run(() => tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "NULL").Checked = true);
             Ui.Click(form, "buttonSSID_Click");
             TextBox display = Ui.Control<TextBox>(form, "textBoxDisplay");
-            Ui.WaitFor(() => Ui.Get(() => display.Text).Contains("127.0.0.3    OK"), 30, "batch result: " + Ui.Get(() => display.Text));
-            string[] status = new ShortSSHStream("127.0.0.3", "root", AppFixture.RouterPassword).GetMachineStatus();
-            Assert.Contains("wireless.ap_g.ssid=Batch3\r\n", status[7]);
+            Ui.WaitFor(() => Ui.Get(() => display.Text).Contains("127.0.0.3    OK"), 30, "batch result");
+            Assert.Contains("127.0.0.2    OK", Ui.Get(() => display.Text));
             Ui.Run(() => form.Close());
+            foreach (string address in new[] { "127.0.0.2", "127.0.0.3" })
+            {
+                string[] status = new ShortSSHStream(address, "root", AppFixture.RouterPassword).GetMachineStatus();
+                Assert.Contains("wireless.ap_g.ssid=Batch3\r\n", status[7]);
+            }
         }
 
         [Fact]
@@ -179,7 +222,7 @@ namespace RouteManager.Tests
             Assert.Equal("On", Ui.Get(() => Ui.Control<TextBox>(main, "textBoxDhcp").Text));
             Assert.Equal("20 dBm", Ui.Get(() => Ui.Control<TextBox>(main, "textBoxPower").Text));
             ListBox channels = Ui.Control<ListBox>(main, "listBoxChannels");
-            Assert.Equal(11, Ui.Get(() => channels.Items.Count));
+            Assert.Equal(13, Ui.Get(() => channels.Items.Count));
             Assert.Equal("Channel 01 : 2.412 GHz", Ui.Get(() => channels.Items[0]));
             Ui.Run(() => { main.Close(); system.Close(); });
         }

@@ -2,8 +2,9 @@
 // real hardware; not part of the product. An SSH server that accepts only user "root" with the
 // given password (password method) and answers "shell" with an imitation ash shell (Shell.cs).
 //
-// Usage: dotnet RouterStub.dll --address 127.0.0.2 --password secret [--port 22] [--name Router1]
-// Prints "listening" on stdout once the port is bound, then runs until killed.
+// Usage: dotnet run --project stubs/Router -- <listen-ip> <host-name> <root-password>
+// (or dotnet Router.dll with the same arguments). Listens on <listen-ip> port 22, prints
+// "listening" on stdout once the port is bound, then runs until killed.
 using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
@@ -18,25 +19,16 @@ static class Program
 {
     static int Main(string[] args)
     {
-        string address = null, password = null, name = "Gargoyle";
-        int port = 22;
-        for (int i = 0; i + 1 < args.Length; i += 2)
+        if (args.Length != 3)
         {
-            switch (args[i])
-            {
-                case "--address": address = args[i + 1]; break;
-                case "--password": password = args[i + 1]; break;
-                case "--port": port = int.Parse(args[i + 1]); break;
-                case "--name": name = args[i + 1]; break;
-                default: return Usage();
-            }
+            Console.Error.WriteLine("usage: Router <listen-ip> <host-name> <root-password>");
+            return 2;
         }
-        if (address == null || password == null) return Usage();
-
-        var router = new Router(address, name);
+        string address = args[0], password = args[2];
+        var router = new Router(address, args[1], Path.Combine(AppContext.BaseDirectory, "router.uci"));
         // The library's default algorithms suit SSH.NET 2023.0.0, which negotiates
         // diffie-hellman-group16-sha512, rsa-sha2-512, aes256-ctr and hmac-sha2-256.
-        var server = new SshServer(new SshSessionConfiguration(), new TraceSource("RouterStub"));
+        var server = new SshServer(new SshSessionConfiguration(), new TraceSource("Router"));
         server.Credentials = new SshServerCredentials(
             SshAlgorithms.PublicKey.RsaWithSha512.GenerateKeyPair(2048));
         server.TcpListenerFactory = new ListenerFactory();
@@ -82,11 +74,11 @@ static class Program
 
         try
         {
-            server.AcceptSessionsAsync(port, IPAddress.Parse(address)).GetAwaiter().GetResult();
+            server.AcceptSessionsAsync(22, IPAddress.Parse(address)).GetAwaiter().GetResult();
         }
         catch (Exception ex)
         {
-            Console.Error.WriteLine("RouterStub: " + ex.Message);
+            Console.Error.WriteLine("Router: " + ex.Message);
         }
         return 1;
     }
@@ -102,12 +94,6 @@ static class Program
         {
             _ = session.CloseAsync(SshDisconnectReason.ByApplication, "reboot");
         }
-    }
-
-    static int Usage()
-    {
-        Console.Error.WriteLine("usage: RouterStub --address IP --password PW [--port 22] [--name NAME]");
-        return 2;
     }
 
     /// <summary>Binds the listener and reports "listening" once the port is open.</summary>
