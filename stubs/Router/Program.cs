@@ -28,7 +28,10 @@ static class Program
         var router = new Router(address, args[1], Path.Combine(AppContext.BaseDirectory, "router.uci"));
         // The library's default algorithms suit SSH.NET 2023.0.0, which negotiates
         // diffie-hellman-group16-sha512, rsa-sha2-512, aes256-ctr and hmac-sha2-256.
-        var server = new SshServer(new SshSessionConfiguration(), new TraceSource("Router"));
+        var config = new SshSessionConfiguration();
+        config.AuthenticationMethods.Clear();
+        config.AuthenticationMethods.Add(AuthenticationMethods.Password);
+        var server = new SshServer(config, new TraceSource("Router"));
         server.Credentials = new SshServerCredentials(
             SshAlgorithms.PublicKey.RsaWithSha512.GenerateKeyPair(2048));
         server.TcpListenerFactory = new ListenerFactory();
