@@ -4,6 +4,11 @@
 // Router holds the state shared by all sessions of one stand-in: the uci configuration (a working
 // copy and the committed copy), the firmware version, the associated clients, the uptime and the
 // bytes received and sent on the SSH channels. Shell calls it under lock (router).
+//
+// Start values come from router.uci (uci show form); its "standin" config holds the firmware
+// version and the clients and is not part of the uci configuration. uci set/add/rename/delete
+// change the working copy, which "uci show" prints; "uci commit" saves it in memory; Reboot goes
+// back to the saved copy and restarts the uptime.
 using System.Globalization;
 using System.Net;
 using System.Text;
@@ -112,8 +117,6 @@ class Router
         {
             case "": return lan + lo + wlan;
             case "br-lan": return lan;
-            case "lo": return lo;
-            case "wlan0" when RadioOn: return wlan;
             default: return null;
         }
     }

@@ -8,12 +8,7 @@
 // iw dev wlan0 station dump, uci (show/set/add/rename/delete/commit), reboot, and grep PATTERN /
 // awk '{print $N}' as pipeline stages; in "a && b", b runs only if a succeeded. Anything else
 // gives "-ash: CMD: not found".
-//
-// Router holds the state shared by all sessions of one stand-in, read at start from router.uci
-// (uci show form; the "standin" config there holds the firmware version and the clients and is
-// not part of the uci configuration). uci set/add/rename/delete change the working copy, which
-// "uci show" prints; "uci commit" saves it in memory; reboot goes back to the saved copy,
-// restarts the uptime and drops all SSH sessions.
+// The state it reads and changes is in Router (Router.cs).
 using System.Text;
 using System.Text.RegularExpressions;
 using Microsoft.DevTunnels.Ssh;
