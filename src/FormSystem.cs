@@ -47,8 +47,10 @@ namespace RouteManager
             }
             ListOperation.ListInitialize();
             thread = new System.Threading.Thread(new ThreadStart(Run));
+            thread.IsBackground = true;
             thread.Start();
             thread2 = new System.Threading.Thread(new ThreadStart(Run2));
+            thread2.IsBackground = true;
             thread2.Start();
         }
 

@@ -98,6 +98,20 @@ namespace RouteManager.Tests
         }
 
         [Fact]
+        public void PollingLoopsLetTheProcessEndWhenImportRestartsIt()
+        {
+            // Application.Restart under Mono closes the forms without FormClosed, so the loops are
+            // not aborted; as foreground threads they would keep the first process alive.
+            FormSystem system = Ui.Get(() => { FormSystem f = new FormSystem(); f.Show(); return f; });
+            foreach (string name in new[] { "thread", "thread2" })
+            {
+                System.Threading.Thread loop = (System.Threading.Thread)typeof(FormSystem).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(system);
+                Assert.True(loop.IsBackground, name);
+            }
+            Ui.Run(() => system.Close());
+        }
+
+        [Fact]
         public void SsidPanelEnablesThePasswordOnlyForEncryptedNetworks()
         {
             EnglishSsid.UserControl1 panel = Ui.Get(() => new EnglishSsid.UserControl1());
