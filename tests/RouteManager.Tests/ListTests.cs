@@ -105,8 +105,7 @@ namespace RouteManager.Tests
             FormSystem system = Ui.Get(() => { FormSystem f = new FormSystem(); f.Show(); return f; });
             foreach (string name in new[] { "thread", "thread2" })
             {
-                System.Threading.Thread loop = (System.Threading.Thread)typeof(FormSystem).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(system);
-                Assert.True(loop.IsBackground, name);
+                Assert.True(((System.Threading.Thread)Ui.Field(system, name)).IsBackground, name);
             }
             Ui.Run(() => system.Close());
         }
