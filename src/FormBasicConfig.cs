@@ -15,6 +15,8 @@ namespace RouteManager
         string[] cmdListWifiOn = new string[110];
         /*when you press "submit" button,we will send data to machine*/
         private bool clear_flag = false;
+        /*set when a panel that is on has an illegal wifi password, so submit sends nothing*/
+        private bool password_illegal = false;
         /// <summary>
         /// Host, user and password are kept only to open a fresh SSH session for each submit; the
         /// form holds no live connection between submits.
@@ -95,8 +97,9 @@ namespace RouteManager
         {
 
 
-            // Each panel is read, checked and staged in order. A failed check returns at once, and
-            // the panels before it stay staged but are never sent.
+            // Each panel is read, checked and staged in order. A failed check returns at once (a
+            // refused password before the eighth panel), and the panels before it stay staged but
+            // are never sent.
             string comboBoxOnofftmp = null;
             string comboBoxEncryptiontmp = null;
             string textBoxSSIDtmp = null;
@@ -109,6 +112,7 @@ namespace RouteManager
             {
                 cmdListWifiOn[i] = null;
             }
+            password_illegal = false;
 
             /*********set for wireless modules********/
             /******this module is Wireless settings of Route***********/
@@ -343,6 +347,12 @@ namespace RouteManager
             textBoxWifiPasswdtmp = null;
             comboBoxBrocastSSIDtmp = null;
             textBoxAPNumtmp = null;
+            // Only the eighth panel sends, so a password already refused above stops the submit
+            // here.
+            if (password_illegal)
+            {
+                return;
+            }
             /******the eighth moudule*******/
             comboBoxOnofftmp = GetOrSetwirelessSSIDText(wirelessSSID8,"Wifi On/Off","get",null);
             comboBoxBrocastSSIDtmp = GetOrSetwirelessSSIDText(wirelessSSID8,"Broadcast SSID","get",null);
@@ -386,7 +396,7 @@ namespace RouteManager
             // button.
             clear_flag = true;
              /*reset variables*/
-            GetOrSetwirelessSSIDText(wirelessSSID1, "Wifi On/Off", "set", StringCenter.InfoOnTypeOff);
+            GetOrSetwirelessSSIDText(wirelessSSID1, "Wifi On/Off", "set", StringCenter.InfoOnTypeOn);
             GetOrSetwirelessSSIDText(wirelessSSID1, "Broadcast SSID", "set", StringCenter.InfoOnTypeOff);
             GetOrSetwirelessSSIDText(wirelessSSID1, "SSID", "set", "Wifi1");
             GetOrSetwirelessSSIDText(wirelessSSID1, "Encryption", "set", StringCenter.InfoIsEncryption);
@@ -452,8 +462,8 @@ namespace RouteManager
             {
 
 
-                // The device gets different values from the panels. The main interface is sent On
-                // with SSID "Wifi1", and the other seven are sent Off with names Wifi2..Wifi8.
+                // The main interface is sent On with SSID "Wifi1", as its panel shows, and the
+                // other seven are sent Off, which deletes them, so their names are not used.
                 SendwirelessSSIDTextToSSH(StringCenter.InfoOnTypeOn,
                     "Wifi1", StringCenter.InfoIsEncryption, "",
                     StringCenter.InfoOnTypeOff, "1",
@@ -1338,6 +1348,7 @@ namespace RouteManager
                 {
                     //if encryption value is WPA-2 and password is not right throw a message
                     MessageBox.Show("wifi password is illegal(combination of numbers or letters,and the length should not be shorter than 8)");
+                    password_illegal = true;
                     
                 }
             }

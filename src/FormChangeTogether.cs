@@ -333,10 +333,16 @@ namespace RouteManager
                 }
             }
 
+            // The fields are read here on the UI thread, after the click handler checked them, so
+            // the worker sends these values even if the user edits the form while it runs.
+            string ssid = textBoxSSID.Text;
+            int encryption = comboBoxEncryption.SelectedIndex;
+            string password = textBoxPassword.Text;
+            string apNum = textBoxAPNum.Text;
             //开启修改路由器配置线程
             Thread t = new Thread(() =>
             {
-                Run(ipList, passwordList, operation);
+                Run(ipList, passwordList, operation, ssid, encryption, password, apNum);
             });
             t.Start();
         }
@@ -347,7 +353,7 @@ namespace RouteManager
         /// it over SSH as root and posts a result line. Results go through m_SyncContext because
         /// the text box can only be touched on the UI thread.
         /// </summary>
-        private void Run(List<string> ipList, List<string> passwordList, int operation)
+        private void Run(List<string> ipList, List<string> passwordList, int operation, string ssid, int encryption, string password, string apNum)
         {
             int machineNum = 0;
             foreach (string ipChecked in ipList)
@@ -379,22 +385,22 @@ namespace RouteManager
                 if (operation == 1)                                                                //修改SSID
                 {
                     shCmd[0] = "uci set wireless.radio0.disabled=0";                                                                                                  //启用radio
-                    shCmd[1] = "uci set wireless." + ifName + ".ssid=" + textBoxSSID.Text.ToString();               //用uci命令修改路由器相应配置                
+                    shCmd[1] = "uci set wireless." + ifName + ".ssid=" + ssid;               //用uci命令修改路由器相应配置                
                     shCmd[2] = "uci commit wireless";
                     shCmd[3] = "reboot";                                                                                                                              //重启路由器
                 }
                 else if (operation == 2)                                                          //修改加密模式
                 {
                     shCmd[0] = "uci set wireless.radio0.disabled=0";
-                    if (comboBoxEncryption.SelectedIndex == 0)
+                    if (encryption == 0)
                     {
                         shCmd[1] = "uci set wireless." + ifName + ".encryption=psk";              //"WPA-PSK"
                     }
-                    else if (comboBoxEncryption.SelectedIndex == 1)
+                    else if (encryption == 1)
                     {
                         shCmd[1] = "uci set wireless." + ifName + ".encryption=psk2";                                 //"WPA2-PSK2"
                     }
-                    else if (comboBoxEncryption.SelectedIndex == 2)
+                    else if (encryption == 2)
                     {
                         // With encryption none the stored key is also deleted. Both commands are
                         // chained with && in one slot, so the delete runs only if the set
@@ -407,40 +413,40 @@ namespace RouteManager
                 else if (operation == 3)                                                                            //修改WiFi密码
                 {                                                                                                                        
                     shCmd[0] = "uci set wireless.radio0.disabled=0";                                                                                             
-                    shCmd[1] = "uci set wireless." + ifName + ".key=" + textBoxPassword.Text.ToString();
+                    shCmd[1] = "uci set wireless." + ifName + ".key=" + password;
                     shCmd[2] = "uci commit wireless";
                     shCmd[3] = "reboot";
                 }
                 else if (operation == 4)                                                                         //修改最大连接数
                 {                                                                                                                         
                     shCmd[0] = "uci set wireless.radio0.disabled=0";                                                               
-                    shCmd[1] = "uci set wireless." + ifName + ".maxassoc=" + textBoxAPNum.Text.ToString();
+                    shCmd[1] = "uci set wireless." + ifName + ".maxassoc=" + apNum;
                     shCmd[2] = "uci commit wireless";
                     shCmd[3] = "reboot";
                 }
                 else if (operation == 5)                                                                                        //修改全部
                 {                                                                                                  
                     shCmd[0] = "uci set wireless.radio0.disabled=0";                                                                                 //启用radio                            
-                    shCmd[1] = "uci set wireless." + ifName + ".ssid=" + textBoxSSID.Text.ToString();                              
-                    if (comboBoxEncryption.SelectedIndex == 0)
+                    shCmd[1] = "uci set wireless." + ifName + ".ssid=" + ssid;                              
+                    if (encryption == 0)
                     {
                         shCmd[2] = "uci set wireless." + ifName + ".encryption=psk";              //"WPA-PSK"
                     }
-                    else if (comboBoxEncryption.SelectedIndex == 1)
+                    else if (encryption == 1)
                     {
                         shCmd[2] = "uci set wireless." + ifName + ".encryption=psk2";             //"WPA2-PSK2"
                     }
-                    else if (comboBoxEncryption.SelectedIndex == 2)
+                    else if (encryption == 2)
                     {
                         shCmd[2] = "uci set wireless." + ifName + ".encryption=none && uci del wireless." + ifName + ".key"; //"NONE"  del 'key'!!!!!!
                     }
                     // With NONE selected, slot 3 stays null and no key is set, matching the
                     // earlier delete.
-                    if (comboBoxEncryption.SelectedIndex != 2)
+                    if (encryption != 2)
                     {
-                        shCmd[3] = "uci set wireless." + ifName + ".key=" + textBoxPassword.Text.ToString();
+                        shCmd[3] = "uci set wireless." + ifName + ".key=" + password;
                     }
-                    shCmd[4] = "uci set wireless." + ifName + ".maxassoc=" + textBoxAPNum.Text.ToString();
+                    shCmd[4] = "uci set wireless." + ifName + ".maxassoc=" + apNum;
                     shCmd[5] = "uci commit wireless";
                     shCmd[6] = "reboot";
                 }

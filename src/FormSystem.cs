@@ -88,21 +88,23 @@ namespace RouteManager
             while (true)
             {
                 Thread.Sleep(30000);
-                // This enumerates the shared lists on this thread. If another thread adds or
-                // removes a device while the loop runs, the enumerator throws, and the exception
-                // is not caught here.
-                foreach (LongSSHStream sshListNow in ListOperation.sshList)
+                // This enumerates the shared lists on this thread. Adding or removing a device
+                // takes the same lock, so the lists do not change while the loop runs.
+                lock (ListOperation.sshList)
                 {
-                    if(sshListNow.SshConnected == false)//检查连接状态 如果断开 执行threadrestat（）
+                    foreach (LongSSHStream sshListNow in ListOperation.sshList)
                     {
-                        sshListNow.threadRestart();
+                        if(sshListNow.SshConnected == false)//检查连接状态 如果断开 执行threadrestat（）
+                        {
+                            sshListNow.threadRestart();
+                        }
                     }
-                }
-                foreach (pingTest pingListNow in ListOperation.pingList)
-                {
-                    if (pingListNow.PingStatus == false)//检查连接状态 如果断开 执行threadrestat（）
+                    foreach (pingTest pingListNow in ListOperation.pingList)
                     {
-                        pingListNow.threadRestart();
+                        if (pingListNow.PingStatus == false)//检查连接状态 如果断开 执行threadrestat（）
+                        {
+                            pingListNow.threadRestart();
+                        }
                     }
                 }
             }
@@ -428,8 +430,8 @@ namespace RouteManager
         }
 
         /// <summary>
-        /// Opens the settings form for a connected device. If any exception occurs while reading
-        /// the row, it is swallowed and nothing opens.
+        /// Opens the settings form for a connected device. If any exception occurs, a message is
+        /// shown and the toolbar is put back as when the settings form closes.
         /// </summary>
         private void buttonMachineConfig_Click(object sender, EventArgs e)
         {
@@ -471,7 +473,8 @@ namespace RouteManager
             }
             catch
             { 
-            
+                MessageBox.Show("Exception，please try again later on");
+                FormMain_Closed(sender, e);
             }
         }
 
@@ -804,7 +807,8 @@ namespace RouteManager
             }
             catch
             {
-
+                MessageBox.Show("Exception，please try again later on");
+                FormMain_Closed(sender, e);
             }
         }
 

@@ -141,6 +141,10 @@ namespace RouteManager
                         // The text starts 9 px left of the centre so the percentage sits roughly
                         // centred.
                         e.Graphics.DrawString(e.FormattedValue.ToString(), e.CellStyle.Font, Brush1, rt.X + rt.Width / 2 - 9, rt.Y);
+                        SegmentPen.Dispose();
+                        Brush1.Dispose();
+                        Brush2.Dispose();
+                        Brush3.Dispose();
                         // Stops the grid from painting its default content over the bar.
                         e.Handled = true;
                     }

@@ -80,13 +80,17 @@ namespace RouteManager
             machineList.Add(machine);
             TxtReadWrite.WriteMachineList();
 
-            LongSSHStream ssh = new LongSSHStream(machine.IpAddr, machine.Password);
-            // After Add, Count-1 is the new machine's position, keeping the three lists aligned.
-            ssh.Index = machineList.Count() - 1;
-            sshList.Add(ssh);
+            // FormSystem's watchdog walks sshList and pingList under this lock.
+            lock (sshList)
+            {
+                LongSSHStream ssh = new LongSSHStream(machine.IpAddr, machine.Password);
+                // After Add, Count-1 is the new machine's position, keeping the three lists aligned.
+                ssh.Index = machineList.Count() - 1;
+                sshList.Add(ssh);
 
-            pingTest pingtest = new pingTest(machineList.Count() - 1);
-            pingList.Add(pingtest);
+                pingTest pingtest = new pingTest(machineList.Count() - 1);
+                pingList.Add(pingtest);
+            }
 
             Console.WriteLine("ListOperation.sshList=" + sshList.Count.ToString());
             Console.WriteLine("ListOperation.machineList=" + machineList.Count.ToString());
@@ -118,36 +122,37 @@ namespace RouteManager
         }
         public static void RemoveMachineAndStore(int index)
         {
-            machineList.RemoveAt(index);
-            TxtReadWrite.WriteMachineList();
-
-            sshList.ElementAt(index).Close();
-            sshList.RemoveAt(index);
-
-            pingList.ElementAt(index).Close();
-            pingList.RemoveAt(index);
-            
+            lock (sshList)
             {
-                // Renumber so Index matches position again: removing index 1 of three makes the
-                // former index 2 become 1.
-                int i = 0;
-                foreach (LongSSHStream ssh in sshList)
-                {
-                    ssh.Index = i;
-                    i++;
-                }
+                machineList.RemoveAt(index);
+                TxtReadWrite.WriteMachineList();
 
-                int j = 0;
-                foreach (pingTest pingtest in pingList)
+                sshList.ElementAt(index).Close();
+                sshList.RemoveAt(index);
+
+                pingList.ElementAt(index).Close();
+                pingList.RemoveAt(index);
+            
                 {
-                    pingtest.Index = j;
-                    j++;
+                    // Renumber so Index matches position again: removing index 1 of three makes the
+                    // former index 2 become 1.
+                    int i = 0;
+                    foreach (LongSSHStream ssh in sshList)
+                    {
+                        ssh.Index = i;
+                        i++;
+                    }
+
+                    int j = 0;
+                    foreach (pingTest pingtest in pingList)
+                    {
+                        pingtest.Index = j;
+                        j++;
+                    }
+                    Console.WriteLine("ListOperation.sshList=" + sshList.Count.ToString());
+                    Console.WriteLine("ListOperation.machineList=" + machineList.Count.ToString());
                 }
-                Console.WriteLine("ListOperation.sshList=" + sshList.Count.ToString());
-                Console.WriteLine("ListOperation.machineList=" + machineList.Count.ToString());
             }
-
-
         }
 
         

@@ -98,14 +98,15 @@ namespace RouteManager
         //Stop communication
         public void Close()
         {
-            // All steps share one try, so if an early close throws, the later closes and the
-            // thread abort are skipped.
+            // The thread is aborted first, so it stops even when Run has not yet created the
+            // shell and the closes below throw. All steps share one try, so if an early close
+            // throws, the later closes are skipped.
             try
             {
+                thread.Abort();
                 shell.Close();
                 streamReader.Close();
                 outputstream.Close();
-                thread.Abort();
             }
             catch (Exception)
             {
@@ -547,23 +548,26 @@ namespace RouteManager
                     }
                     string strWirelessUserList = "";
                     // Clients become quoted "<mac>spacespacespace<signal>" entries joined with
-                    // "$$$". The i-th MAC is paired with the i-th signal line by position.
+                    // "$$$". The i-th MAC is paired with the i-th signal line by position. When fewer
+                    // signal lines came back (a client left between the two dumps, or a line came
+                    // late), only as many clients as there are signal lines are listed.
                     MatchCollection macmats = Regex.Matches(strshellUpdateArray[2], @"\w+:\w+:\w+:\w+:\w+:\w+", RegexOptions.Multiline | RegexOptions.Singleline);
                     MatchCollection machines = Regex.Matches(strshellUpdateArray[2], @"signal[\s\S]+?dBm", RegexOptions.Multiline | RegexOptions.Singleline);
-                    if (macmats.Count == 0)
+                    int clientCount = Math.Min(macmats.Count, machines.Count);
+                    if (clientCount == 0)
                     {
                         strWirelessUserList = "";
                     }
-                    else if (macmats.Count == 1)
+                    else if (clientCount == 1)
                     {
                         strWirelessUserList = "\"" + macmats[0].Value.ToString() + "spacespacespace" + machines[0].Value.ToString() + "\"";
                     }
-                    else if (macmats.Count > 1)
+                    else if (clientCount > 1)
                     {
-                        for (int i = 0; i < macmats.Count; i++)
+                        for (int i = 0; i < clientCount; i++)
                         {
                             strWirelessUserList = strWirelessUserList + "\"" + macmats[i].Value.ToString() + "spacespacespace" + machines[i].Value.ToString() + "\"";
-                            if (i != macmats.Count - 1)
+                            if (i != clientCount - 1)
                             {
                                 strWirelessUserList = strWirelessUserList + "$$$";
                             }
@@ -663,9 +667,9 @@ namespace RouteManager
                         wirelesson = false;
                     }
 
-                    // The first hidden=1 anywhere in the batch turns off broadcast for the main
-                    // network, even if it comes from an extra SSID's section.
-                    tmpstatus = Regex.Match(strshellUpdateArray[3], @"hidden=1\r\n", RegexOptions.Multiline | RegexOptions.Singleline).Value;
+                    // Only hidden=1 in the main network's own section turns off its broadcast; the
+                    // extra SSIDs' sections are read below.
+                    tmpstatus = Regex.Match(strshellUpdateArray[3], @"(?<=wireless\." + Regex.Escape(strMainInterface) + @"\.)hidden=1\r\n", RegexOptions.Multiline | RegexOptions.Singleline).Value;
                     bool brocastSSIDOn;
                     if (tmpstatus == "hidden=1\r\n")
                     {

@@ -67,28 +67,35 @@ namespace RouteManager
             // Throws FileNotFoundException if the file is absent in the working directory.
             string[] strresults;
             StreamReader myreader = new StreamReader("userlist.txt");
-            string strTemp = "";
-            while (strTemp != null)
+            // The reader is closed in finally, also when a short line throws below.
+            try
             {
-                strTemp = myreader.ReadLine();
-                if (!(strTemp == null || strTemp.Equals("")))
+                string strTemp = "";
+                while (strTemp != null)
                 {
-                    MachineDataStruct ms = new MachineDataStruct();
-                    // Fields are separated by the literal text "space", matched
-                    // case-insensitively, so a name, location or password containing "space" or
-                    // "SPACE" splits into extra fields and shifts every later value. Fewer than
-                    // five fields throws IndexOutOfRangeException.
-                    strresults = Regex.Split(strTemp, "space", RegexOptions.IgnoreCase);
-                    ms.MachineName = strresults[0].ToString();
-                    ms.Location = strresults[1].ToString();
-                    ms.IpAddr = strresults[2].ToString();
-                    ms.Password = strresults[3].ToString();
-                    ms.Group = strresults[4].ToString();
-                    //添加节点用户
-                    ListOperation.machineList.Add(ms);
+                    strTemp = myreader.ReadLine();
+                    if (!(strTemp == null || strTemp.Equals("")))
+                    {
+                        MachineDataStruct ms = new MachineDataStruct();
+                        // Fields are separated by the literal text "space", matched
+                        // case-insensitively, so a name, location or password containing "space" or
+                        // "SPACE" splits into extra fields and shifts every later value. Fewer than
+                        // five fields throws IndexOutOfRangeException.
+                        strresults = Regex.Split(strTemp, "space", RegexOptions.IgnoreCase);
+                        ms.MachineName = strresults[0].ToString();
+                        ms.Location = strresults[1].ToString();
+                        ms.IpAddr = strresults[2].ToString();
+                        ms.Password = strresults[3].ToString();
+                        ms.Group = strresults[4].ToString();
+                        //添加节点用户
+                        ListOperation.machineList.Add(ms);
+                    }
                 }
             }
-            myreader.Close();
+            finally
+            {
+                myreader.Close();
+            }
         }
         /// <summary>
         /// 写信号组列表

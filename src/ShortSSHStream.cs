@@ -293,6 +293,7 @@ namespace RouteManager
 
                 // Returns null, not an empty array, when the shell did not open; callers must
                 // null-check.
+                shell.Close();
                 return null;
             }
             catch (Exception ex)
@@ -318,8 +319,8 @@ namespace RouteManager
         /// </summary>
         public string[] GetUserList()
         {
-             // Slot 2 is used only by this method; its streams are closed on success and otherwise
-             // left for ExitSSH.
+             // Slot 2 is used only by this method; its shell is closed on every path, and its
+             // streams on success and otherwise by ExitSSH.
              shell2 = new SshShell(this.thishost, this.thisusername, this.thispassword);
              outputstream2 = new MemoryStream();
              streamReader2 = new StreamReader(outputstream2);
@@ -363,13 +364,14 @@ namespace RouteManager
                 }
 
 
+                shell2.Close();
                 return null;
             }
             catch
             {
-                // On failure this shows a dialog, returns null, and leaves slot 2 open for
-                // ExitSSH.
+                // On failure this shows a dialog, closes slot 2 and returns null.
                 MessageBox.Show("此处发生异常");
+                shell2.Close();
                 return null;
             }
         }
@@ -435,11 +437,13 @@ namespace RouteManager
                 }
 
 
+                shell3.Close();
                 return null;
             }
             catch
             {
                 // Unlike GetMachineStatus, errors here return null silently with no dialog.
+                shell3.Close();
                 return null;
             }
         }
@@ -473,7 +477,9 @@ namespace RouteManager
                         shell4.WriteLine(cmdtext);
                         Thread.Sleep(50);
                     }
-
+                    // The last commands, such as a commit, get time to finish before the session is
+                    // closed, since closing it stops what the router shell is still running.
+                    Thread.Sleep(2000);
 
                     shell4.Close();
                     outputstream4.Close();
@@ -483,10 +489,12 @@ namespace RouteManager
                 }
 
 
+                shell4.Close();
                 return false;
             }
             catch
             {
+                shell4.Close();
                 return false;
             }
         }
@@ -579,10 +587,12 @@ namespace RouteManager
                 }
 
 
+                shell5.Close();
                 return null;
             }
             catch
             {
+                shell5.Close();
                 return null;
             }
         }
@@ -660,10 +670,12 @@ namespace RouteManager
                 }
 
 
+                shell6.Close();
                 return null;
             }
             catch
             {
+                shell6.Close();
                 return null;
             }
         }

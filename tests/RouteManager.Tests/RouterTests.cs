@@ -150,11 +150,16 @@ namespace RouteManager.Tests
             {
                 Ui.Control<TextBox>(panel, "textBoxssidname").Text = "Basic7";
                 Ui.Control<ComboBox>(second, "comboBoxonoff").Text = "On";
+                Ui.Control<ComboBox>(second, "comboBoxGBonoff").Text = "Off";
                 Ui.Control<TextBox>(second, "textBoxssidname").Text = "Guest7";
                 Ui.Control<ComboBox>(second, "comboBoxsafe").Text = "WPA2-PSK2";
-                Ui.Control<TextBox>(second, "textBoxwifipassword").Text = "guest123";
+                Ui.Control<TextBox>(second, "textBoxwifipassword").Text = "guest";
                 Ui.Control<TextBox>(second, "textBoxmaxap").Text = "10";
             });
+            Ui.Click(form, "buttonCommit_Click");
+            // A refused password on a panel before the last sends nothing.
+            Assert.Equal(new[] { "wifi password is illegal(combination of numbers or letters,and the length should not be shorter than 8)" }, Ui.TakeMessages());
+            Ui.Run(() => Ui.Control<TextBox>(second, "textBoxwifipassword").Text = "guest123");
             Ui.Click(form, "buttonCommit_Click");
             Assert.Equal(new[] { "Succeed,machine is rebooting" }, Ui.TakeMessages());
             Ui.Run(() => form.Close());
@@ -164,6 +169,8 @@ namespace RouteManager.Tests
             {
                 Assert.Equal(new[] { "Basic7", "psk2", "guest123", "10" }, new[] { Entry(0).SSID, Entry(0).OtherSSID1encryptionMode, Entry(0).OtherSSID1wirelessPassword, Entry(0).OtherSSID1maxAPNum });
                 Assert.False(Entry(0).OtherSSID2wirelessOn);
+                // Only the second SSID is hidden; the main one still broadcasts.
+                Assert.Equal(new[] { true, false }, new[] { Entry(0).BrocastSSIDOn, Entry(0).OtherSSID1brocastSSIDOn });
             }
         }
 
@@ -180,6 +187,8 @@ namespace RouteManager.Tests
 
             Ui.Run(() => tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "NULL").Checked = true);
             Ui.Click(form, "buttonSSID_Click");
+            // An edit made while the batch runs does not reach the routers still to come.
+            Ui.Run(() => Ui.Control<TextBox>(form, "textBoxSSID").Text = "Edited");
             TextBox display = Ui.Control<TextBox>(form, "textBoxDisplay");
             Ui.WaitFor(() => Ui.Get(() => display.Text).Contains("127.0.0.3    OK"), 30, "batch result");
             Assert.Contains("127.0.0.2    OK", Ui.Get(() => display.Text));
