@@ -97,9 +97,9 @@ namespace RouteManager
         {
 
 
-            // Each panel is read, checked and staged in order. A failed check returns at once (a
-            // refused password before the eighth panel), and the panels before it stay staged but
-            // are never sent.
+            // Each panel is read, checked and staged in order. A failed check returns at once, and
+            // a refused password returns before the eighth panel; the panels before it stay staged
+            // but are never sent.
             string comboBoxOnofftmp = null;
             string comboBoxEncryptiontmp = null;
             string textBoxSSIDtmp = null;
