@@ -315,14 +315,13 @@ namespace RouteManager
 
             // passwordList is read by position in Run, so entry n must belong to ipList[n]. That
             // holds only while each checked IP matches exactly one machine in machineList.
-            MachineDataStruct machine1 = null;
             //获得相应IP的路由器登录password
             foreach (string ipChecked in ipList)
             {
                 int j = 0;
                 foreach (MachineDataStruct machine in ListOperation.machineList)
                 {
-                    lock (machine1 = ListOperation.machineList.ElementAt(j))
+                    lock (ListOperation.machineList.ElementAt(j))
                     {
                         if (ipChecked == ListOperation.machineList.ElementAt(j).IpAddr)
                         {
@@ -367,8 +366,7 @@ namespace RouteManager
                 {
                     // The last machine whose IpAddr matches wins. j1 keeps its index so the same
                     // entry can be updated after the commands succeed.
-                    MachineDataStruct machine1 = null;
-                    lock (machine1 = ListOperation.machineList.ElementAt(j))
+                    lock (ListOperation.machineList.ElementAt(j))
                     {
                         if (ListOperation.machineList.ElementAt(j).IpAddr == ipChecked)
                         {
@@ -458,10 +456,9 @@ namespace RouteManager
                 {
                     this.m_SyncContext.Post(this.textBoxRightPrint, ipChecked);
                     SSHConnect.ExitSSH();
-                    MachineDataStruct machine2 = null;
                     // The router is rebooting after a successful run, so it is marked as not
                     // connected.
-                    lock (machine2 = ListOperation.machineList.ElementAt(j1))
+                    lock (ListOperation.machineList.ElementAt(j1))
                     {
                         ListOperation.machineList.ElementAt(j1).Connected = false;
                     }

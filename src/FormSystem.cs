@@ -566,17 +566,12 @@ namespace RouteManager
                     dataGridView1.Rows.Add(ListOperation.machineList.Count);
                 }
                 int i = 0;
-                bool flag;
-                MachineDataStruct stembool = null;
                 foreach (MachineDataStruct machineData in ListOperation.machineList)
                 {
-                    flag = false;
-                    try
+                    // Each device record is locked while it is read, so that a monitoring
+                    // thread updating the same record cannot change it halfway through a row.
+                    lock (ListOperation.machineList.ElementAt(i))
                     {
-                        // Each device record is locked while it is read, so that a monitoring
-                        // thread updating the same record cannot change it halfway through a row.
-                        // The flag ensures that Exit runs only if Enter actually took the lock.
-                        Monitor.Enter(stembool = ListOperation.machineList.ElementAt(i), ref flag);
                         // Cell 0 stores the list position that all the button handlers parse back
                         // as the device index.
                         dataGridView1.Rows[i].Cells[0].Value = i.ToString();
@@ -613,10 +608,6 @@ namespace RouteManager
                             dataGridView1.Rows[i].DefaultCellStyle.BackColor = Color.Red;
                         }
                     }
-                    finally
-                    {
-                        if (flag) Monitor.Exit(stembool);
-                    }
                     i++;
                 }
             }
@@ -638,14 +629,10 @@ namespace RouteManager
                     dataGridView1.Rows.Add(ListOperation.machineList.Count);
                 }
                 int i = 0;
-                bool flag;
-                MachineDataStruct stembool = null;
                 foreach (MachineDataStruct machineData in ListOperation.machineList)
                 {
-                    flag = false;
-                    try
+                    lock (ListOperation.machineList.ElementAt(i))
                     {
-                        Monitor.Enter(stembool = ListOperation.machineList.ElementAt(i), ref flag);
                         dataGridView1.Rows[i].Cells[0].Value = i.ToString();
                         dataGridView1.Rows[i].Cells[1].Value = ListOperation.machineList.ElementAt(i).MachineName;
                         dataGridView1.Rows[i].Cells[2].Value = ListOperation.machineList.ElementAt(i).Location;
@@ -672,10 +659,6 @@ namespace RouteManager
                             dataGridView1.Rows[i].Cells[6].Value = "failed";
                             dataGridView1.Rows[i].DefaultCellStyle.BackColor = Color.Red;
                         }
-                    }
-                    finally
-                    {
-                        if (flag) Monitor.Exit(stembool);
                     }
                     i++;
                 }

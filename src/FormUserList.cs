@@ -32,21 +32,10 @@ namespace RouteManager
         {
             /**************************获得用户列表的一份拷贝*******************************/
             string userList;
-            bool Lock = false;
-            MachineDataStruct item = null;
-            try
+            // UserList is read while holding that machine entry's lock.
+            lock (ListOperation.machineList.ElementAt(this.thisIndex))
             {
-                // Lock becomes true only once the monitor is taken, so finally releases only what
-                // was acquired. UserList is read while holding that machine entry's lock.
-                Monitor.Enter(item = ListOperation.machineList.ElementAt(this.thisIndex), ref Lock);
                 userList = ListOperation.machineList.ElementAt(this.thisIndex).UserList;
-            }
-            finally
-            {
-                if (Lock)
-                {
-                    Monitor.Exit(item);
-                }
             }
             if (userList == "")
             {
@@ -109,12 +98,8 @@ namespace RouteManager
 
         private void dataGridView1_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
-            bool Lock = false;
-            DataGridView dataGridView = null;
-
-            try
+            lock (this.dataGridView1)
             {
-                Monitor.Enter(dataGridView = this.dataGridView1, ref Lock);
                 {
                     // Only body cells of the Signal column; header cells have index -1 and keep
                     // default painting.
@@ -150,11 +135,6 @@ namespace RouteManager
                     }
                     Application.DoEvents();
                 }
-            }
-            finally
-            {
-                if (Lock)
-                    Monitor.Exit(dataGridView);
             }
 
 
