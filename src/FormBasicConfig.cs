@@ -526,13 +526,13 @@ namespace RouteManager
                 switch (property)
                 {
                     case "label":
-                        if (userC.Controls[j].Name.ToString().IndexOf("label7") > -1)
+                        if (userC.Controls[j].Name.IndexOf("label7") > -1)
                         {
                             if (model == "get")
                             {
                                 // With "get", the first matching control wins and its text is
                                 // returned.
-                                return userC.Controls[j].Text.ToString();
+                                return userC.Controls[j].Text;
                             }
                             else
                             {
@@ -543,11 +543,11 @@ namespace RouteManager
                         }
                         break;
                     case "Wifi On/Off":
-                        if (userC.Controls[j].Name.ToString().IndexOf("comboBoxonoff") > -1)
+                        if (userC.Controls[j].Name.IndexOf("comboBoxonoff") > -1)
                         {
                             if (model == "get")
                             {
-                                return userC.Controls[j].Text.ToString();
+                                return userC.Controls[j].Text;
                             }
                             else
                             {
@@ -556,11 +556,11 @@ namespace RouteManager
                         }
                         break;
                     case "Broadcast SSID":
-                        if (userC.Controls[j].Name.ToString().IndexOf("comboBoxGBonoff") > -1)
+                        if (userC.Controls[j].Name.IndexOf("comboBoxGBonoff") > -1)
                         {
                             if (model == "get")
                             {
-                                return userC.Controls[j].Text.ToString();
+                                return userC.Controls[j].Text;
                             }
                             else
                             {
@@ -569,11 +569,11 @@ namespace RouteManager
                         }
                         break;
                     case "SSID":
-                        if (userC.Controls[j].Name.ToString().IndexOf("textBoxssidname") > -1)
+                        if (userC.Controls[j].Name.IndexOf("textBoxssidname") > -1)
                         {
                             if (model == "get")
                             {
-                                return userC.Controls[j].Text.ToString();
+                                return userC.Controls[j].Text;
                             }
                             else
                             {
@@ -582,11 +582,11 @@ namespace RouteManager
                         }
                         break;
                     case "Encryption":
-                        if (userC.Controls[j].Name.ToString().IndexOf("comboBoxsafe") > -1)
+                        if (userC.Controls[j].Name.IndexOf("comboBoxsafe") > -1)
                         {
                             if (model == "get")
                             {
-                                return userC.Controls[j].Text.ToString();
+                                return userC.Controls[j].Text;
                             }
                             else
                             {
@@ -595,11 +595,11 @@ namespace RouteManager
                         }
                         break;
                     case "Wifi-Password":
-                        if (userC.Controls[j].Name.ToString().IndexOf("textBoxwifipassword") > -1)
+                        if (userC.Controls[j].Name.IndexOf("textBoxwifipassword") > -1)
                         {
                             if (model == "get")
                             {
-                                return userC.Controls[j].Text.ToString();
+                                return userC.Controls[j].Text;
                             }
                             else if (model == "set")
                             {
@@ -614,11 +614,11 @@ namespace RouteManager
                         }
                         break;
                     case "Max Connections":
-                        if (userC.Controls[j].Name.ToString().IndexOf("textBoxmaxap") > -1)
+                        if (userC.Controls[j].Name.IndexOf("textBoxmaxap") > -1)
                         {
                             if (model == "get")
                             {
-                                return userC.Controls[j].Text.ToString();
+                                return userC.Controls[j].Text;
                             }
                             else
                             {

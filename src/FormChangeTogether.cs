@@ -45,16 +45,15 @@ namespace RouteManager
         /// </summary>
         private void FormChangeTogether_Load(object sender, EventArgs e)
         {
-            Bitmap firstIcon = (Bitmap)Resources.logo800X88;
             this.BackgroundImageLayout = ImageLayout.None;
-            this.BackgroundImage = (Image)firstIcon;
+            this.BackgroundImage = Resources.logo800X88;
 
             //添加树状菜单
             treeView1.CheckBoxes = true;
             for (int i = 0; i < ListOperation.groupList.Count; i++)
             {
                 TreeNode newItem = new TreeNode();
-                newItem.Text = ListOperation.groupList.ElementAt(i).GroupName.ToString();
+                newItem.Text = ListOperation.groupList.ElementAt(i).GroupName;
 
                 treeView1.Nodes.Add(newItem);
                 foreach (MachineDataStruct machine in ListOperation.machineList)
@@ -138,7 +137,7 @@ namespace RouteManager
         private void buttonSSID_Click(object sender, EventArgs e)
         {
             Regex r_ssid = new Regex(@"(?n)^[A-Za-z0-9]+$");
-            if (r_ssid.IsMatch(textBoxSSID.Text.ToString()) == true)
+            if (r_ssid.IsMatch(textBoxSSID.Text) == true)
             {
                 buttonAPNum.Enabled = false;
                 buttonEncryption.Enabled = false;
@@ -178,7 +177,7 @@ namespace RouteManager
         private void buttonPassword_Click(object sender, EventArgs e)
         {
             Regex r_password = new Regex(@"(?n)^[A-Za-z0-9]{8,}$");
-            if (r_password.IsMatch(textBoxPassword.Text.ToString()) == true)
+            if (r_password.IsMatch(textBoxPassword.Text) == true)
             {
                 buttonAPNum.Enabled = false;
                 buttonEncryption.Enabled = false;
@@ -202,9 +201,9 @@ namespace RouteManager
         private void buttonAPNum_Click(object sender, EventArgs e)
         {
             Regex r_APnum = new Regex(@"(?n)^[0-9]{1,3}$");
-            if (r_APnum.IsMatch(textBoxAPNum.Text.ToString()) == true)
+            if (r_APnum.IsMatch(textBoxAPNum.Text) == true)
             {
-                if ((int.Parse(textBoxAPNum.Text.ToString()) < 255) && (int.Parse(textBoxAPNum.Text.ToString()) > 0))
+                if ((int.Parse(textBoxAPNum.Text) < 255) && (int.Parse(textBoxAPNum.Text) > 0))
                 {
                     buttonAPNum.Enabled = false;
                     buttonEncryption.Enabled = false;
@@ -234,14 +233,14 @@ namespace RouteManager
         private void buttonAll_Click(object sender, EventArgs e)
         {
             Regex r_ssid = new Regex(@"(?n)^[A-Za-z0-9]+$");
-            if (r_ssid.IsMatch(textBoxSSID.Text.ToString()) == false)
+            if (r_ssid.IsMatch(textBoxSSID.Text) == false)
             {
                 MessageBox.Show("Error:Illegal SSID");
                 return;
             }
 
             Regex r_password1 = new Regex(@"(?n)^[A-Za-z0-9]{8,}$");
-            if (comboBoxEncryption.SelectedIndex != 2 && r_password1.IsMatch(textBoxPassword.Text.ToString()) == false)
+            if (comboBoxEncryption.SelectedIndex != 2 && r_password1.IsMatch(textBoxPassword.Text) == false)
             {
                 MessageBox.Show("wifi password is illegal(combination of numbers or letters,and the length should not be shorter than 8)");
                 return;
@@ -249,14 +248,14 @@ namespace RouteManager
 
 
             Regex r_APnum = new Regex(@"(?n)^[0-9]{1,3}$");
-            if (r_APnum.IsMatch(textBoxAPNum.Text.ToString()) == false)
+            if (r_APnum.IsMatch(textBoxAPNum.Text) == false)
             {
                 MessageBox.Show("AP num Error:only number is allowed");
                 return;
             }
             else
             {
-                if ((int.Parse(textBoxAPNum.Text.ToString()) >= 255) || (int.Parse(textBoxAPNum.Text.ToString()) <= 0))
+                if ((int.Parse(textBoxAPNum.Text) >= 255) || (int.Parse(textBoxAPNum.Text) <= 0))
                 {
                     MessageBox.Show("Error:AP num should be less than 255");
                     return;
@@ -288,7 +287,7 @@ namespace RouteManager
                 {
                     foreach (TreeNode node in tn.Nodes)
                     {
-                        string check_str = node.Text.ToString();
+                        string check_str = node.Text;
                         string[] tts = check_str.Split(new string[] { "IP=" }, StringSplitOptions.None);
                         string tipstr = tts[1].Remove(tts[1].Length - 1);
                         if (node.Checked != false)
@@ -358,7 +357,7 @@ namespace RouteManager
             foreach (string ipChecked in ipList)
             {
                 string ifName = "";
-                Console.WriteLine(ipChecked.ToString());
+                Console.WriteLine(ipChecked);
                 int j = 0;
                 int j1 = 0;
                 //获得相应IP路由器的接口名字
@@ -450,7 +449,7 @@ namespace RouteManager
                 }
                 // The password is taken by loop position. machineNum must advance once per IP,
                 // whether the run succeeds or fails.
-                ShortSSHStream SSHConnect = new ShortSSHStream(ipChecked.ToString(), "root", (passwordList.ElementAt(machineNum)).ToString());
+                ShortSSHStream SSHConnect = new ShortSSHStream(ipChecked, "root", passwordList.ElementAt(machineNum));
                 bool flag_OK = SSHConnect.RouteConfig(shCmd);
                 if (flag_OK == true)
                 {

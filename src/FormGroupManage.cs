@@ -28,9 +28,8 @@ namespace RouteManager
             }           
             {
                 //背景图片
-                Image bgpic = Properties.Resources.logo600X88;
                 this.BackgroundImageLayout = ImageLayout.None;
-                this.BackgroundImage = bgpic;
+                this.BackgroundImage = Properties.Resources.logo600X88;
                 //控件颜色
                 this.buttonAddGroup.BackColor = Color.FromArgb(255, 120, 0);
                 this.buttonDeleteGroup.BackColor = Color.FromArgb(255, 120, 0);
@@ -85,7 +84,7 @@ namespace RouteManager
                 int i = 0;
                 foreach (GroupDataStruct list in ListOperation.groupList)
                 {
-                    if (list.GroupName == this.comboBoxGroup.Text.ToString())
+                    if (list.GroupName == this.comboBoxGroup.Text)
                     {
                         break;
                     }

@@ -159,37 +159,29 @@ namespace RouteManager
         /// background. The hidden status and change-device buttons have no image.
         /// </summary>
         private void AllButton_Up() {
-            Bitmap newBitmap3 = (Bitmap)Resources.logo1024x700;//插入背景图片
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.BackgroundImage = newBitmap3;
+            this.BackgroundImage = Resources.logo1024x700;//插入背景图片
 
-            Bitmap newBitmap1 = (Bitmap)Resources.新增设备Up;//插入贴图
             buttonAddMachine.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            buttonAddMachine.BackgroundImage = newBitmap1;
+            buttonAddMachine.BackgroundImage = Resources.新增设备Up;//插入贴图
 
-            Bitmap newBitmap2 = (Bitmap)Resources.删减设备Up;//插入贴图
             buttonRemoveMachine.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            buttonRemoveMachine.BackgroundImage = newBitmap2;
+            buttonRemoveMachine.BackgroundImage = Resources.删减设备Up;//插入贴图
 
-            Bitmap newBitmap4 = (Bitmap)Resources.设置Up;//插入贴图
             buttonMachineConfig.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            buttonMachineConfig.BackgroundImage = newBitmap4;
+            buttonMachineConfig.BackgroundImage = Resources.设置Up;//插入贴图
 
-            Bitmap newBitmap5 = (Bitmap)Resources.分组管理Up;//插入贴图
             buttonGroup.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            buttonGroup.BackgroundImage = newBitmap5;
+            buttonGroup.BackgroundImage = Resources.分组管理Up;//插入贴图
 
-            Bitmap newBitmap6 = (Bitmap)Resources.批量修改Up;//插入贴图
             buttonTogether.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            buttonTogether.BackgroundImage = newBitmap6;
+            buttonTogether.BackgroundImage = Resources.批量修改Up;//插入贴图
 
-            Bitmap newBitmap7 = (Bitmap)Resources.导入列表Up;//插入贴图
             buttonImportList.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            buttonImportList.BackgroundImage = newBitmap7;
+            buttonImportList.BackgroundImage = Resources.导入列表Up;//插入贴图
 
-            Bitmap newBitmap8 = (Bitmap)Resources.导出列表Up;//插入贴图
             buttonExportList.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            buttonExportList.BackgroundImage = newBitmap8;
+            buttonExportList.BackgroundImage = Resources.导出列表Up;//插入贴图
 
         }
         /// <summary>
@@ -199,46 +191,38 @@ namespace RouteManager
         /// whatever image they already have.
         /// </summary>
         private void AllButton_Down(int select_v) {
-            Bitmap newBitmap3 = (Bitmap)Resources.logo1024x700;//插入背景图片
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.BackgroundImage = newBitmap3;
+            this.BackgroundImage = Resources.logo1024x700;//插入背景图片
 
             switch (select_v)
             {
                 case 1:
-                    Bitmap newBitmap1 = (Bitmap)Resources.新增设备Down;//插入贴图
                     buttonAddMachine.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-                    buttonAddMachine.BackgroundImage = newBitmap1;
+                    buttonAddMachine.BackgroundImage = Resources.新增设备Down;//插入贴图
                     break;
                 case 2:
-                    Bitmap newBitmap2 = (Bitmap)Resources.删减设备Down;//插入贴图
                     buttonRemoveMachine.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-                    buttonRemoveMachine.BackgroundImage = newBitmap2;
+                    buttonRemoveMachine.BackgroundImage = Resources.删减设备Down;//插入贴图
                     break;
                 case 3:
-                    Bitmap newBitmap4 = (Bitmap)Resources.设置Down;//插入贴图
                     buttonMachineConfig.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-                    buttonMachineConfig.BackgroundImage = newBitmap4;
+                    buttonMachineConfig.BackgroundImage = Resources.设置Down;//插入贴图
                     break;
                 case 4:
-                    Bitmap newBitmap5 = (Bitmap)Resources.分组管理Down;//插入贴图
                     buttonGroup.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-                    buttonGroup.BackgroundImage = newBitmap5;
+                    buttonGroup.BackgroundImage = Resources.分组管理Down;//插入贴图
                     break;
                 case 5:
-                    Bitmap newBitmap6 = (Bitmap)Resources.批量修改Down;//插入贴图
                     buttonTogether.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-                    buttonTogether.BackgroundImage = newBitmap6;
+                    buttonTogether.BackgroundImage = Resources.批量修改Down;//插入贴图
                     break;
                 case 6:
-                    Bitmap newBitmap7 = (Bitmap)Resources.导入列表Down;//插入贴图
                     buttonImportList.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-                    buttonImportList.BackgroundImage = newBitmap7;
+                    buttonImportList.BackgroundImage = Resources.导入列表Down;//插入贴图
                     break;
                 case 7:
-                    Bitmap newBitmap8 = (Bitmap)Resources.导出列表Down;//插入贴图
                     buttonExportList.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-                    buttonExportList.BackgroundImage = newBitmap8;
+                    buttonExportList.BackgroundImage = Resources.导出列表Down;//插入贴图
                     break;
             }
             

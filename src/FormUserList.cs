@@ -50,7 +50,6 @@ namespace RouteManager
                 string[] userInfo;
                 string str;
                 string num1;
-                string num2;
                 userInfo = Regex.Split(userArray, @"spacespacespace", RegexOptions.IgnoreCase);
                 str = userInfo[0];
                 str = str.Remove(0, 1);//str=(MAC地址)
@@ -61,7 +60,7 @@ namespace RouteManager
                 num1 = num1.Remove(2, num1.Length - 2); //num1=(0)
                 dataGridView1.Rows.Add(1);
                 dataGridView1.Rows[i].Cells[0].Value = str;
-                decimal signal=(decimal)int.Parse(num1.ToString());
+                decimal signal=int.Parse(num1);
                 // Scales to a fraction for the bar: a value of 33 gives 0.50, shown as 50% by the
                 // column's "0%" format.
                 decimal signal_con = signal / 66; 

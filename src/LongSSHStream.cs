@@ -384,11 +384,11 @@ namespace RouteManager
                     string strTxStream;
                     if (mats0.Count > 1)
                     {
-                        strRxStream = mats0[0].Value.ToString();
+                        strRxStream = mats0[0].Value;
                         strRxStream = strRxStream.Remove(0, 1);
                         strRxStream = strRxStream.Remove(strRxStream.Length - 1, 1);
 
-                        strTxStream = mats0[1].Value.ToString();
+                        strTxStream = mats0[1].Value;
                         strTxStream = strTxStream.Remove(0, 1);
                         strTxStream = strTxStream.Remove(strTxStream.Length - 1, 1);
                     }
@@ -405,7 +405,7 @@ namespace RouteManager
                     string strCurrentVersion;
                     if (mats1.Count > 1)
                     {
-                        strCurrentVersion = mats1[1].Value.ToString();
+                        strCurrentVersion = mats1[1].Value;
                         strCurrentVersion = strCurrentVersion.Remove(0, 8);
                         strCurrentVersion = strCurrentVersion.Remove(strCurrentVersion.Length - 2, 2);
                     }
@@ -527,17 +527,17 @@ namespace RouteManager
                     }
                     else if (mats.Count == 1)
                     {
-                        strAllWirelessChannel = "\"" + mats[0].Value.ToString() + "\"";
+                        strAllWirelessChannel = "\"" + mats[0].Value + "\"";
                     }
                     else if (mats.Count > 1)
                     {
-                        strAllWirelessChannel = "\"" + mats[0].Value.ToString() + "\"";
+                        strAllWirelessChannel = "\"" + mats[0].Value + "\"";
                         int i = 0;
                         foreach (Match match in mats)
                         {
                             if (i != 0)
                             {
-                                strAllWirelessChannel = strAllWirelessChannel + "$$$" + "\"" + match.Value.ToString() + "\"";
+                                strAllWirelessChannel = strAllWirelessChannel + "$$$" + "\"" + match.Value + "\"";
                             }
                             i++;
                         }
@@ -560,13 +560,13 @@ namespace RouteManager
                     }
                     else if (clientCount == 1)
                     {
-                        strWirelessUserList = "\"" + macmats[0].Value.ToString() + "spacespacespace" + machines[0].Value.ToString() + "\"";
+                        strWirelessUserList = "\"" + macmats[0].Value + "spacespacespace" + machines[0].Value + "\"";
                     }
                     else if (clientCount > 1)
                     {
                         for (int i = 0; i < clientCount; i++)
                         {
-                            strWirelessUserList = strWirelessUserList + "\"" + macmats[i].Value.ToString() + "spacespacespace" + machines[i].Value.ToString() + "\"";
+                            strWirelessUserList = strWirelessUserList + "\"" + macmats[i].Value + "spacespacespace" + machines[i].Value + "\"";
                             if (i != clientCount - 1)
                             {
                                 strWirelessUserList = strWirelessUserList + "$$$";
@@ -579,7 +579,7 @@ namespace RouteManager
                     }
                     // DHCP counts as on unless ignore=1 is found. A missing option means the
                     // service is on.
-                    string strDhcpIgnore = Regex.Match(strshellUpdateArray[3], @"ignore=\d", RegexOptions.None | RegexOptions.Multiline | RegexOptions.Singleline).Value;
+                    string strDhcpIgnore = Regex.Match(strshellUpdateArray[3], @"ignore=\d", RegexOptions.Multiline | RegexOptions.Singleline).Value;
                     bool isdhcpon;
                     if (strDhcpIgnore.Length > 7)
                     {
@@ -602,7 +602,7 @@ namespace RouteManager
                     string strDhcpTime;
                     if (isdhcpon)
                     {
-                        strDhcpstart = Regex.Match(strshellUpdateArray[3], @"start=\d+", RegexOptions.None | RegexOptions.Multiline | RegexOptions.Singleline).Value;
+                        strDhcpstart = Regex.Match(strshellUpdateArray[3], @"start=\d+", RegexOptions.Multiline | RegexOptions.Singleline).Value;
                         if (strDhcpstart.Length > 6)
                         {
                             strDhcpstart = strDhcpstart.Substring(6, strDhcpstart.Length - 6);
@@ -611,7 +611,7 @@ namespace RouteManager
                         {
                             strDhcpstart = "";
                         }
-                        strDhcpEnd = Regex.Match(strshellUpdateArray[3], @"limit=\d+", RegexOptions.None | RegexOptions.Multiline | RegexOptions.Singleline).Value;
+                        strDhcpEnd = Regex.Match(strshellUpdateArray[3], @"limit=\d+", RegexOptions.Multiline | RegexOptions.Singleline).Value;
                         if (strDhcpEnd.Length > 6)
                         {
                             strDhcpEnd = strDhcpEnd.Substring(6, strDhcpEnd.Length - 6);
@@ -624,7 +624,7 @@ namespace RouteManager
                         {
                             strDhcpEnd = "";
                         }
-                        strDhcpTime = Regex.Match(strshellUpdateArray[3], @"leasetime=\d+", RegexOptions.None | RegexOptions.Multiline | RegexOptions.Singleline).Value;
+                        strDhcpTime = Regex.Match(strshellUpdateArray[3], @"leasetime=\d+", RegexOptions.Multiline | RegexOptions.Singleline).Value;
                         if (strDhcpTime.Length > 10)
                         {
                             // "leasetime=" is 10 characters. Only the leading digits are kept, so
@@ -644,7 +644,7 @@ namespace RouteManager
                     }
                     // The 7-char "htmode=" and the CRLF are removed. The length check of more than
                     // 9 means at least one value character is present.
-                    string strWirelessMode = Regex.Match(strshellUpdateArray[3], @"htmode=[\s\S]+?\r\n", RegexOptions.None | RegexOptions.Multiline | RegexOptions.Singleline).Value;
+                    string strWirelessMode = Regex.Match(strshellUpdateArray[3], @"htmode=[\s\S]+?\r\n", RegexOptions.Multiline | RegexOptions.Singleline).Value;
                     if (strWirelessMode.Length > 9)
                     {
                         strWirelessMode = strWirelessMode.Remove(0, 7);
@@ -656,7 +656,7 @@ namespace RouteManager
                     }
                     // Any "wlan0 " in ifconfig output means the interface is up. A trailing space
                     // keeps names such as "wlan0-1" from counting.
-                    tmpstatus = Regex.Match(strshellUpdateArray[3], @"wlan0 ", RegexOptions.None | RegexOptions.Multiline | RegexOptions.Singleline).Value;
+                    tmpstatus = Regex.Match(strshellUpdateArray[3], @"wlan0 ", RegexOptions.Multiline | RegexOptions.Singleline).Value;
                     bool wirelesson;
                     if (tmpstatus == "wlan0 ")
                     {
@@ -695,7 +695,7 @@ namespace RouteManager
                     bool strOtherSSID7isBrocastSSIDOn = getbrocastSSID(strOtherSSID7BrocastSSIDOn);
                     // The first "key=" line is taken as the main network key, with the 4-char
                     // prefix and CRLF removed.
-                    string strWirelessPassword = Regex.Match(strshellUpdateArray[3], @"key=[\s\S]+?\r\n", RegexOptions.None | RegexOptions.Multiline | RegexOptions.Singleline).Value;
+                    string strWirelessPassword = Regex.Match(strshellUpdateArray[3], @"key=[\s\S]+?\r\n", RegexOptions.Multiline | RegexOptions.Singleline).Value;
                     if (strWirelessPassword.Length > 5)
                     {
                         strWirelessPassword = strWirelessPassword.Remove(0, 4);

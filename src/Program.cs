@@ -82,11 +82,11 @@ namespace RouteManager
                         // "SPACE" splits into extra fields and shifts every later value. Fewer than
                         // five fields throws IndexOutOfRangeException.
                         strresults = Regex.Split(strTemp, "space", RegexOptions.IgnoreCase);
-                        ms.MachineName = strresults[0].ToString();
-                        ms.Location = strresults[1].ToString();
-                        ms.IpAddr = strresults[2].ToString();
-                        ms.Password = strresults[3].ToString();
-                        ms.Group = strresults[4].ToString();
+                        ms.MachineName = strresults[0];
+                        ms.Location = strresults[1];
+                        ms.IpAddr = strresults[2];
+                        ms.Password = strresults[3];
+                        ms.Group = strresults[4];
                         //添加节点用户
                         ListOperation.machineList.Add(ms);
                     }
