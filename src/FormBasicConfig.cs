@@ -605,9 +605,9 @@ namespace RouteManager
                             {
                                 userC.Controls[j].Text = setText;
                             }
-                            else if (model == "vvv")
+                            else if (model == "disable")
                             {
-                                // The mode "vvv" only disables the password box and leaves its
+                                // The mode "disable" only disables the password box and leaves its
                                 // text as it is. Only the Wifi-Password case handles it.
                                 userC.Controls[j].Enabled = false;
                             }
@@ -1910,17 +1910,17 @@ namespace RouteManager
             else if (ListOperation.machineList.ElementAt(thisIndex).EncryptionMode == "none")
             {
                 GetOrSetwirelessSSIDText(tempwirelessssid, "Encryption", "set", StringCenter.InfoIsEncryption);
-                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "vvv", null);
+                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "disable", null);
             }
             else if (ListOperation.machineList.ElementAt(thisIndex).EncryptionMode == "")
             {
                 GetOrSetwirelessSSIDText(tempwirelessssid, "Encryption", "set", StringCenter.InfoIsEncryption);
-                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "vvv", null);
+                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "disable", null);
             }
             else
             {
                 GetOrSetwirelessSSIDText(tempwirelessssid, "Encryption", "set", StringCenter.InfoIsEncryption);
-                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "vvv", null);
+                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "disable", null);
             }
             // MaxAPNum is shown as it is, and it is only validated on submit.
             GetOrSetwirelessSSIDText(tempwirelessssid, "Max Connections", "set", ListOperation.machineList.ElementAt(thisIndex).MaxAPNum);
@@ -1960,17 +1960,17 @@ namespace RouteManager
             else if (ListOperation.machineList.ElementAt(thisIndex).OtherSSID1encryptionMode == "none")
             {
                 GetOrSetwirelessSSIDText(tempwirelessssid, "Encryption", "set", StringCenter.InfoIsEncryption);
-                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "vvv", null);
+                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "disable", null);
             }
             else if (ListOperation.machineList.ElementAt(thisIndex).OtherSSID1encryptionMode == "")
             {
                 GetOrSetwirelessSSIDText(tempwirelessssid, "Encryption", "set", StringCenter.InfoIsEncryption);
-                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "vvv", null);
+                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "disable", null);
             }
             else
             {
                 GetOrSetwirelessSSIDText(tempwirelessssid, "Encryption", "set", StringCenter.InfoIsEncryption);
-                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "vvv", null);
+                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "disable", null);
             }
             GetOrSetwirelessSSIDText(tempwirelessssid, "Max Connections", "set", ListOperation.machineList.ElementAt(thisIndex).OtherSSID1maxAPNum);
         }
@@ -2009,17 +2009,17 @@ namespace RouteManager
             else if (ListOperation.machineList.ElementAt(thisIndex).OtherSSID2encryptionMode == "none")
             {
                 GetOrSetwirelessSSIDText(tempwirelessssid, "Encryption", "set", StringCenter.InfoIsEncryption);
-                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "vvv", null);
+                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "disable", null);
             }
             else if (ListOperation.machineList.ElementAt(thisIndex).OtherSSID2encryptionMode == "")
             {
                 GetOrSetwirelessSSIDText(tempwirelessssid, "Encryption", "set", StringCenter.InfoIsEncryption);
-                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "vvv", null);
+                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "disable", null);
             }
             else
             {
                 GetOrSetwirelessSSIDText(tempwirelessssid, "Encryption", "set", StringCenter.InfoIsEncryption);
-                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "vvv", null);
+                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "disable", null);
             }
             GetOrSetwirelessSSIDText(tempwirelessssid, "Max Connections", "set", ListOperation.machineList.ElementAt(thisIndex).OtherSSID2maxAPNum);
         }
@@ -2060,17 +2060,17 @@ namespace RouteManager
             else if (ListOperation.machineList.ElementAt(thisIndex).OtherSSID3encryptionMode == "none")
             {
                 GetOrSetwirelessSSIDText(tempwirelessssid, "Encryption", "set", StringCenter.InfoIsEncryption);
-                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "vvv", null);
+                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "disable", null);
             }
             else if (ListOperation.machineList.ElementAt(thisIndex).OtherSSID3encryptionMode == "")
             {
                 GetOrSetwirelessSSIDText(tempwirelessssid, "Encryption", "set", StringCenter.InfoIsEncryption);
-                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "vvv", null);
+                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "disable", null);
             }
             else
             {
                 GetOrSetwirelessSSIDText(tempwirelessssid, "Encryption", "set", StringCenter.InfoIsEncryption);
-                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "vvv", null);
+                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "disable", null);
             }
             GetOrSetwirelessSSIDText(tempwirelessssid, "Max Connections", "set", ListOperation.machineList.ElementAt(thisIndex).OtherSSID3maxAPNum);
         }
@@ -2111,17 +2111,17 @@ namespace RouteManager
             else if (ListOperation.machineList.ElementAt(thisIndex).OtherSSID4encryptionMode == "none")
             {
                 GetOrSetwirelessSSIDText(tempwirelessssid, "Encryption", "set", StringCenter.InfoIsEncryption);
-                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "vvv", null);
+                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "disable", null);
             }
             else if (ListOperation.machineList.ElementAt(thisIndex).OtherSSID4encryptionMode == "")
             {
                 GetOrSetwirelessSSIDText(tempwirelessssid, "Encryption", "set", StringCenter.InfoIsEncryption);
-                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "vvv", null);
+                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "disable", null);
             }
             else
             {
                 GetOrSetwirelessSSIDText(tempwirelessssid, "Encryption", "set", StringCenter.InfoIsEncryption);
-                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "vvv", null);
+                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "disable", null);
             }
 
             GetOrSetwirelessSSIDText(tempwirelessssid, "Max Connections", "set", ListOperation.machineList.ElementAt(thisIndex).OtherSSID4maxAPNum);
@@ -2160,17 +2160,17 @@ namespace RouteManager
             else if (ListOperation.machineList.ElementAt(thisIndex).OtherSSID5encryptionMode == "none")
             {
                 GetOrSetwirelessSSIDText(tempwirelessssid, "Encryption", "set", StringCenter.InfoIsEncryption);
-                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "vvv", null);
+                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "disable", null);
             }
             else if (ListOperation.machineList.ElementAt(thisIndex).OtherSSID5encryptionMode == "")
             {
                 GetOrSetwirelessSSIDText(tempwirelessssid, "Encryption", "set", StringCenter.InfoIsEncryption);
-                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "vvv", null);
+                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "disable", null);
             }
             else
             {
                 GetOrSetwirelessSSIDText(tempwirelessssid, "Encryption", "set", StringCenter.InfoIsEncryption);
-                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "vvv", null);
+                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "disable", null);
             }
 
             GetOrSetwirelessSSIDText(tempwirelessssid, "Max Connections", "set", ListOperation.machineList.ElementAt(thisIndex).OtherSSID5maxAPNum);
@@ -2209,17 +2209,17 @@ namespace RouteManager
             else if (ListOperation.machineList.ElementAt(thisIndex).OtherSSID6encryptionMode == "none")
             {
                 GetOrSetwirelessSSIDText(tempwirelessssid, "Encryption", "set", StringCenter.InfoIsEncryption);
-                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "vvv", null);
+                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "disable", null);
             }
             else if (ListOperation.machineList.ElementAt(thisIndex).OtherSSID6encryptionMode == "")
             {
                 GetOrSetwirelessSSIDText(tempwirelessssid, "Encryption", "set", StringCenter.InfoIsEncryption);
-                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "vvv", null);
+                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "disable", null);
             }
             else
             {
                 GetOrSetwirelessSSIDText(tempwirelessssid, "Encryption", "set", StringCenter.InfoIsEncryption);
-                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "vvv", null);
+                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "disable", null);
             }
 
             GetOrSetwirelessSSIDText(tempwirelessssid, "Max Connections", "set", ListOperation.machineList.ElementAt(thisIndex).OtherSSID6maxAPNum);
@@ -2259,17 +2259,17 @@ namespace RouteManager
             else if (ListOperation.machineList.ElementAt(thisIndex).OtherSSID7encryptionMode == "none")
             {
                 GetOrSetwirelessSSIDText(tempwirelessssid, "Encryption", "set", StringCenter.InfoIsEncryption);
-                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "vvv", null);
+                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "disable", null);
             }
             else if (ListOperation.machineList.ElementAt(thisIndex).OtherSSID7encryptionMode == "")
             {
                 GetOrSetwirelessSSIDText(tempwirelessssid, "Encryption", "set", StringCenter.InfoIsEncryption);
-                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "vvv", null);
+                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "disable", null);
             }
             else
             {
                 GetOrSetwirelessSSIDText(tempwirelessssid, "Encryption", "set", StringCenter.InfoIsEncryption);
-                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "vvv", null);
+                GetOrSetwirelessSSIDText(tempwirelessssid, "Wifi-Password", "disable", null);
             }
      
             GetOrSetwirelessSSIDText(tempwirelessssid, "Max Connections", "set", ListOperation.machineList.ElementAt(thisIndex).OtherSSID7maxAPNum);
@@ -2280,12 +2280,12 @@ namespace RouteManager
             // The pattern is not anchored at the start, so the TryParse and bounds check below do
             // the real range test.
             Regex apnum = new Regex("([1-9]?[0-9]|1[0-9]{2}|2([0-4][0-9]|5[0-5]))$");
-            int temptmp;
-            if (apnum.IsMatch(ap_tmp) && int.TryParse(ap_tmp, out temptmp))
+            int apNumber;
+            if (apnum.IsMatch(ap_tmp) && int.TryParse(ap_tmp, out apNumber))
             {
                 // The accepted range is 1..254. Example: "254" passes, while "0", "255" and "12a"
                 // are rejected.
-                if ((temptmp < 255) && temptmp > 0)
+                if ((apNumber < 255) && apNumber > 0)
                 {
                     return true;
                 }

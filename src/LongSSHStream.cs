@@ -430,7 +430,7 @@ namespace RouteManager
 
                     // These are the fixed uci section names written as each extra SSID's interface
                     // name. Because they are never empty, they are always stored.
-                    string strMainAddOtherName = "ssid2";
+                    string strOtherSsid1Name = "ssid2";
                     string strOtherSsid2Name = "ssid3";
                     string strOtherSsid3Name = "ssid4";
                     string strOtherSsid4Name = "ssid5";
@@ -552,21 +552,21 @@ namespace RouteManager
                     // signal lines came back (a client left between the two dumps, or a line came
                     // late), only as many clients as there are signal lines are listed.
                     MatchCollection macmats = Regex.Matches(strshellUpdateArray[2], @"\w+:\w+:\w+:\w+:\w+:\w+", RegexOptions.Multiline | RegexOptions.Singleline);
-                    MatchCollection machines = Regex.Matches(strshellUpdateArray[2], @"signal[\s\S]+?dBm", RegexOptions.Multiline | RegexOptions.Singleline);
-                    int clientCount = Math.Min(macmats.Count, machines.Count);
+                    MatchCollection signalmats = Regex.Matches(strshellUpdateArray[2], @"signal[\s\S]+?dBm", RegexOptions.Multiline | RegexOptions.Singleline);
+                    int clientCount = Math.Min(macmats.Count, signalmats.Count);
                     if (clientCount == 0)
                     {
                         strWirelessUserList = "";
                     }
                     else if (clientCount == 1)
                     {
-                        strWirelessUserList = "\"" + macmats[0].Value + "spacespacespace" + machines[0].Value + "\"";
+                        strWirelessUserList = "\"" + macmats[0].Value + "spacespacespace" + signalmats[0].Value + "\"";
                     }
                     else if (clientCount > 1)
                     {
                         for (int i = 0; i < clientCount; i++)
                         {
-                            strWirelessUserList = strWirelessUserList + "\"" + macmats[i].Value + "spacespacespace" + machines[i].Value + "\"";
+                            strWirelessUserList = strWirelessUserList + "\"" + macmats[i].Value + "spacespacespace" + signalmats[i].Value + "\"";
                             if (i != clientCount - 1)
                             {
                                 strWirelessUserList = strWirelessUserList + "$$$";
@@ -686,13 +686,13 @@ namespace RouteManager
                     string strOtherSSID5BrocastSSIDOn = Regex.Match(strshellUpdateArray[3], @"ssid6\.hidden=1\r\n", RegexOptions.Multiline | RegexOptions.Singleline).Value;
                     string strOtherSSID6BrocastSSIDOn = Regex.Match(strshellUpdateArray[3], @"ssid7\.hidden=1\r\n", RegexOptions.Multiline | RegexOptions.Singleline).Value;
                     string strOtherSSID7BrocastSSIDOn = Regex.Match(strshellUpdateArray[3], @"ssid8\.hidden=1\r\n", RegexOptions.Multiline | RegexOptions.Singleline).Value;
-                    bool strOtherSSID1isBrocastSSIDOn = getbrocastSSID(strOtherSSID1BrocastSSIDOn);
-                    bool strOtherSSID2isBrocastSSIDOn = getbrocastSSID(strOtherSSID2BrocastSSIDOn);
-                    bool strOtherSSID3isBrocastSSIDOn = getbrocastSSID(strOtherSSID3BrocastSSIDOn);
-                    bool strOtherSSID4isBrocastSSIDOn = getbrocastSSID(strOtherSSID4BrocastSSIDOn);
-                    bool strOtherSSID5isBrocastSSIDOn = getbrocastSSID(strOtherSSID5BrocastSSIDOn);
-                    bool strOtherSSID6isBrocastSSIDOn = getbrocastSSID(strOtherSSID6BrocastSSIDOn);
-                    bool strOtherSSID7isBrocastSSIDOn = getbrocastSSID(strOtherSSID7BrocastSSIDOn);
+                    bool otherSSID1isBrocastSSIDOn = getbrocastSSID(strOtherSSID1BrocastSSIDOn);
+                    bool otherSSID2isBrocastSSIDOn = getbrocastSSID(strOtherSSID2BrocastSSIDOn);
+                    bool otherSSID3isBrocastSSIDOn = getbrocastSSID(strOtherSSID3BrocastSSIDOn);
+                    bool otherSSID4isBrocastSSIDOn = getbrocastSSID(strOtherSSID4BrocastSSIDOn);
+                    bool otherSSID5isBrocastSSIDOn = getbrocastSSID(strOtherSSID5BrocastSSIDOn);
+                    bool otherSSID6isBrocastSSIDOn = getbrocastSSID(strOtherSSID6BrocastSSIDOn);
+                    bool otherSSID7isBrocastSSIDOn = getbrocastSSID(strOtherSSID7BrocastSSIDOn);
                     // The first "key=" line is taken as the main network key, with the 4-char
                     // prefix and CRLF removed.
                     string strWirelessPassword = Regex.Match(strshellUpdateArray[3], @"key=[\s\S]+?\r\n", RegexOptions.Multiline | RegexOptions.Singleline).Value;
@@ -881,7 +881,7 @@ namespace RouteManager
                                 ListOperation.machineList.ElementAt(index).OtherSSID1wirelessOn = false;
                             }
 
-                            ListOperation.machineList.ElementAt(index).OtherSSID1brocastSSIDOn = strOtherSSID1isBrocastSSIDOn;
+                            ListOperation.machineList.ElementAt(index).OtherSSID1brocastSSIDOn = otherSSID1isBrocastSSIDOn;
 
                             if (strOtherSSID1WirelessPassword != "")
                             {
@@ -895,9 +895,9 @@ namespace RouteManager
                             }
 
 
-                            if (strMainAddOtherName != "")
+                            if (strOtherSsid1Name != "")
                             {
-                                ListOperation.machineList.ElementAt(index).OtherSSID1mainInterfaceName = strMainAddOtherName;
+                                ListOperation.machineList.ElementAt(index).OtherSSID1mainInterfaceName = strOtherSsid1Name;
                             }
 
 
@@ -918,7 +918,7 @@ namespace RouteManager
                                 ListOperation.machineList.ElementAt(index).OtherSSID2wirelessOn = false;
                             }
 
-                            ListOperation.machineList.ElementAt(index).OtherSSID2brocastSSIDOn = strOtherSSID2isBrocastSSIDOn;
+                            ListOperation.machineList.ElementAt(index).OtherSSID2brocastSSIDOn = otherSSID2isBrocastSSIDOn;
 
                             if (strOtherSSID2WirelessPassword != "")
                             {
@@ -952,7 +952,7 @@ namespace RouteManager
                                 ListOperation.machineList.ElementAt(index).OtherSSID3wirelessOn = false;
                             }
 
-                            ListOperation.machineList.ElementAt(index).OtherSSID3brocastSSIDOn = strOtherSSID3isBrocastSSIDOn;
+                            ListOperation.machineList.ElementAt(index).OtherSSID3brocastSSIDOn = otherSSID3isBrocastSSIDOn;
 
                             if (strOtherSSID3WirelessPassword != "")
                             {
@@ -986,7 +986,7 @@ namespace RouteManager
                                 ListOperation.machineList.ElementAt(index).OtherSSID4wirelessOn = false;
                             }
 
-                            ListOperation.machineList.ElementAt(index).OtherSSID4brocastSSIDOn = strOtherSSID4isBrocastSSIDOn;
+                            ListOperation.machineList.ElementAt(index).OtherSSID4brocastSSIDOn = otherSSID4isBrocastSSIDOn;
 
                             if (strOtherSSID4WirelessPassword != "")
                             {
@@ -1020,7 +1020,7 @@ namespace RouteManager
                                 ListOperation.machineList.ElementAt(index).OtherSSID5wirelessOn = false;
                             }
 
-                            ListOperation.machineList.ElementAt(index).OtherSSID5brocastSSIDOn = strOtherSSID5isBrocastSSIDOn;
+                            ListOperation.machineList.ElementAt(index).OtherSSID5brocastSSIDOn = otherSSID5isBrocastSSIDOn;
 
                             if (strOtherSSID5WirelessPassword != "")
                             {
@@ -1054,7 +1054,7 @@ namespace RouteManager
                                 ListOperation.machineList.ElementAt(index).OtherSSID6wirelessOn = false;
                             }
 
-                            ListOperation.machineList.ElementAt(index).OtherSSID6brocastSSIDOn = strOtherSSID6isBrocastSSIDOn;
+                            ListOperation.machineList.ElementAt(index).OtherSSID6brocastSSIDOn = otherSSID6isBrocastSSIDOn;
 
                             if (strOtherSSID6WirelessPassword != "")
                             {
@@ -1086,7 +1086,7 @@ namespace RouteManager
                                 ListOperation.machineList.ElementAt(index).OtherSSID7 = "";
                                 ListOperation.machineList.ElementAt(index).OtherSSID7wirelessOn = false;
                             }
-                            ListOperation.machineList.ElementAt(index).OtherSSID7brocastSSIDOn = strOtherSSID7isBrocastSSIDOn;
+                            ListOperation.machineList.ElementAt(index).OtherSSID7brocastSSIDOn = otherSSID7isBrocastSSIDOn;
 
 
 
@@ -1178,45 +1178,45 @@ namespace RouteManager
         /// <summary>
         /// The input is "ssidN.maxassoc=&lt;n&gt;\r\n", with a 15-char prefix.
         /// </summary>
-        string getMaxAPNum(string encryptiontmp)
+        string getMaxAPNum(string maxAPNumtmp)
         {
-            if (encryptiontmp.Length > 15)
+            if (maxAPNumtmp.Length > 15)
             {
-                encryptiontmp = encryptiontmp.Remove(0, 15);
-                encryptiontmp = encryptiontmp.Remove(encryptiontmp.Length - 2, 2);
+                maxAPNumtmp = maxAPNumtmp.Remove(0, 15);
+                maxAPNumtmp = maxAPNumtmp.Remove(maxAPNumtmp.Length - 2, 2);
             }
             else
             {
-                encryptiontmp = "";
+                maxAPNumtmp = "";
             }
-            return encryptiontmp;
+            return maxAPNumtmp;
         }
 
         /// <summary>
         /// The input is "ssidN.key=&lt;key&gt;\r\n", with a 10-char prefix. More than 11 characters
         /// passes the check, and a bare CRLF after the prefix gives "".
         /// </summary>
-        string getkey(string encryptiontmp)
+        string getkey(string keytmp)
         {
-            if (encryptiontmp.Length > 11)
+            if (keytmp.Length > 11)
             {
-                encryptiontmp = encryptiontmp.Remove(0, 10);
-                encryptiontmp = encryptiontmp.Remove(encryptiontmp.Length - 2, 2);
+                keytmp = keytmp.Remove(0, 10);
+                keytmp = keytmp.Remove(keytmp.Length - 2, 2);
             }
             else
             {
-                encryptiontmp = "";
+                keytmp = "";
             }
-            return encryptiontmp;
+            return keytmp;
         }
 
         /// <summary>
         /// Broadcast is on unless the match contains hidden=1, so an empty match, meaning the
         /// option is absent, counts as broadcasting.
         /// </summary>
-        bool getbrocastSSID(string encryptiontmp)
+        bool getbrocastSSID(string hiddentmp)
         {
-            if (encryptiontmp.IndexOf("hidden=1\r\n") > -1)
+            if (hiddentmp.IndexOf("hidden=1\r\n") > -1)
             {
                 return false;
             }

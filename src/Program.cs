@@ -162,7 +162,7 @@ namespace RouteManager
                 if (!(strTemp == null || strTemp.Equals("")))
                 {
                     SsidDataStruct gs = new SsidDataStruct();  //信号结构体
-                    gs.ChinecessidName = strTemp;
+                    gs.ChineseSsidName = strTemp;
                     //添加信号
                     ListOperation.ssidList.Add(gs);
                 }
@@ -182,7 +182,7 @@ namespace RouteManager
             {
                 lock (ListOperation.ssidList.ElementAt(i))
                 {
-                    StrTemp = ListOperation.ssidList.ElementAt(i).ChinecessidName;
+                    StrTemp = ListOperation.ssidList.ElementAt(i).ChineseSsidName;
                 }
                 sw.WriteLine(StrTemp);
                 sw.Flush();

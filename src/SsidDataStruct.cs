@@ -8,12 +8,12 @@ namespace RouteManager
     class SsidDataStruct
     {
 
-        private string chinecessidName;
+        private string chineseSsidName;
 
-        public String ChinecessidName
+        public String ChineseSsidName
         {
-            get { return chinecessidName; }
-            set { chinecessidName = value; }
+            get { return chineseSsidName; }
+            set { chineseSsidName = value; }
         }
     }
 }
